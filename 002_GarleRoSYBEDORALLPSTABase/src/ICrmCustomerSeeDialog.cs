@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+
+namespace GarleRo.SYBEDOR.ALL.PST.ABase
+{
+    /// <summary>
+    /// Read-only customer view dialog; callers show it through AsShowUI.
+    /// </summary>
+    public interface ICrmCustomerSeeDialog
+    {
+        /// <summary>
+        /// 作为显示用户界面
+        /// </summary>
+        Form AsShowUI { get; }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
+{
+    /// <summary>
+    /// 主程序的入口点。
+    /// </summary>
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // Must run before the first window is created; afterwards the call throws.
+            Application.SetCompatibleTextRenderingDefault(false);
+            try
+            {
+                Application.Run(new AppMain());
+            }
+            catch
+            {
+
+            }
+        }
+    }
+}
