@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using GarleRo.SYBEDOR.ALL.ABase;
-using GarleRo.SYBEDOR.ALL.APub;
 
 
 

@@ -44,6 +44,7 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
             {
                 this._ParentForm = parentForm;
                 this._ProgressBarDialogForm = form;
+                this._RenewalUi = _ProgressBarDialogForm.RenewalUi;
                 this._ShowInfo = _ProgressBarDialogForm.ShowInfo;
                 this._CloseForm = _ProgressBarDialogForm.CloseForm;
             }
@@ -65,8 +66,6 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
             {
                 try
                 {
-                    // _RenewalUi is never assigned in the constructor, so this Invoke receives a
-                    // null delegate; the empty catch swallows whatever that raises.
                     _ParentForm.Invoke(_RenewalUi, new object[] { style });
                 }
                 catch

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace GarleRo.Tests
+{
+    /// <summary>
+    /// Plays the user while a test runs modal forms: a timer on the UI thread answers every message
+    /// box (recording its text) and hands every other newly opened form to the test's handler, which
+    /// runs after the tick (BeginInvoke), so that it may itself open modal boxes.
+    /// </summary>
+    public sealed class UiDriver : IDisposable
+    {
+        readonly Timer _Timer = new Timer { Interval = 50 };
+        readonly HashSet<Form> _Seen = new HashSet<Form>();
+        readonly Action<Form> _OnForm;
+        public readonly List<string> Messages = new List<string>();
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+
+        public UiDriver(Action<Form> onForm = null)
+        {
+            foreach (Form open in Application.OpenForms) _Seen.Add(open);
+            _OnForm = onForm;
+            _Timer.Tick += Tick;
+            _Timer.Start();
+        }
+
+        void Tick(object sender, EventArgs e)
+        {
+            foreach (Form form in new List<Form>(EachOpenForm()))
+            {
+                if (!form.Visible || !form.IsHandleCreated || _Seen.Contains(form)) continue;
+                _Seen.Add(form);
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+                    MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    form.DialogResult = Answers.Count > 0 ? Answers.Dequeue()
+                        : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                }
+                else if (_OnForm != null)
+                {
+                    form.BeginInvoke(_OnForm, form);
+                }
+            }
+        }
+
+        static IEnumerable<Form> EachOpenForm()
+        {
+            foreach (Form form in Application.OpenForms) yield return form;
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Pumps this thread's messages until the condition holds (at most 60 s).</summary>
+        public static void PumpUntil(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        public void Dispose()
+        {
+            _Timer.Stop();
+            _Timer.Dispose();
+        }
+    }
+}
