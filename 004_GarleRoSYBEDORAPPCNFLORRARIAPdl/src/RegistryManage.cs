@@ -256,6 +256,21 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             string ValueName = "";
 
 
+            #region InstallPath  安装路径
+            ValueName = "InstallPath";
+
+            Keyword = "RegistryManage_" + ValueName;
+
+            OperObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, Keyword);
+
+            if (OperObj == null) //不是本次安装新建的对象
+            {
+                rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Subkey, true);
+                rk.DeleteValue(ValueName, false);//删除项
+                rk.Close();
+            }
+            #endregion
+
             #region InstallProductName  产品名称
             ValueName = "InstallProductName";
 

@@ -2,7 +2,6 @@ using Microsoft.Win32;
 using System;
 using System.Configuration.Install;
 using System.IO;
-using GarleRo.SYBEDOR.ALL.CNF.PST.ABase;
 using IWshRuntimeLibrary;
 namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
 {
