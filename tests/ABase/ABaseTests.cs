@@ -116,7 +116,7 @@ namespace GarleRo.Tests.ABase
                 editor.RtfLibrary.SelectedText = "hello world";
                 editor.RtfLibrary.Select(0, 5);
                 ToolStripButton bold = (ToolStripButton)typeof(RtfEditor).GetField("zmButBold", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
-                Assert.NotNull(bold.Image);
+                Assert.IsAssignableFrom<Image>(new System.ComponentModel.ComponentResourceManager(typeof(RtfEditor)).GetObject("zmButBold.Image"));
                 bold.PerformClick();
                 Assert.True(editor.RtfLibrary.SelectionFont.Bold);
                 editor.RtfLibrary.Select(6, 5);
