@@ -56,6 +56,41 @@ namespace GarleRo.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> UiWork = new System.Collections.Concurrent.BlockingCollection<Action>();
+        static System.Threading.Thread UiThread;
+
+        /// <summary>
+        /// Runs the action on the tests' one UI thread (Windows Forms under Mono wants a single UI thread, as the
+        /// program has) and rethrows its failure.
+        /// </summary>
+        public static void Run(Action action)
+        {
+            lock (UiWork)
+            {
+                if (UiThread == null)
+                {
+                    UiThread = new System.Threading.Thread(() => { foreach (Action work in UiWork.GetConsumingEnumerable()) work(); });
+                    UiThread.IsBackground = true;
+                    UiThread.SetApartmentState(System.Threading.ApartmentState.STA);
+                    UiThread.Start();
+                }
+            }
+            Exception failure = null;
+            using (System.Threading.ManualResetEventSlim finished = new System.Threading.ManualResetEventSlim())
+            {
+                UiWork.Add(() =>
+                {
+                    // Let the window system's events about earlier tests' forms arrive and be handled first.
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    try { action(); }
+                    catch (Exception exp) { failure = exp; }
+                    finally { finished.Set(); }
+                });
+                finished.Wait();
+            }
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         /// <summary>Pumps this thread's messages until the condition holds (at most 60 s).</summary>
         public static void PumpUntil(Func<bool> condition)
         {

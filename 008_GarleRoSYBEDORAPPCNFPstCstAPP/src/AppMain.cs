@@ -25,6 +25,7 @@ using GarleRo.SYBEDOR.APP.Dal;
 
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebUserLoginManage;
+using Retinfo = GarleRo.SYBEDOR.ALL.ABase.Retinfo;
 
 
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleCommon;
@@ -605,7 +606,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
             _IsRunningRenewalDataAndUI = true;
             WindowState = FormWindowState.Maximized;
             Application.DoEvents();
-            this.ModuleLaunchAPP = new ModuleLaunchAPP(this);//生成客户端的服务Code
+            this.ModuleLaunchAPP = new GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleLaunchAPP(this);//生成客户端的服务Code
             string dbBackupCstZGuid = "";
             {
                 {
@@ -1061,7 +1062,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                 {
                     AppUserAndAdmin appUserAndAdmin = new AppUserAndAdmin(); appUserAndAdmin.Url = ModuleLaunchAPP.WebServiceURL(appUserAndAdmin.GetType()); appUserAndAdmin.UserCredentialsValue = new CredentialsCopy<WebAppUserAndAdmin.UserCredentials>().UserCredentialsCopy(ModuleLaunchAPP.AppMain.UserCredentials);
                     AppCorpStaffManageRobj appCorpStaffManageRobj = RobjConverter<AppCorpStaffManageRobj>.FormXmlstream(appUserAndAdmin.CorpStaffManageGetRobj(UserCredentials.UserZGuid), SerializerWise.GetWise(ModuleLaunchAPP.AppMain.UserCredentials.ClientTechnic));
-                    new CorpStaffManageOp(ModuleLaunchAPP, ExecuteType.Revise, appCorpStaffManageRobj).ShowDialog(this);
+                    new CorpStaffManageOp(ModuleLaunchAPP, ExecuteType.Modify, appCorpStaffManageRobj).ShowDialog(this);
                 }//try-end//职员资料维护
             }
             if (sender == zmUserLogout)
@@ -1552,7 +1553,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                 {
                     try
                     {
-                        _GlbLogManage = new GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain.GlbLogManage((ModuleLaunchAPP)this.ModuleLaunchAPP);
+                        _GlbLogManage = new GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain.GlbLogManage((GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleLaunchAPP)this.ModuleLaunchAPP);
                     }
                     catch
                     {

@@ -102,6 +102,7 @@ namespace SoapServer
         #region settings and enums
 
         [OperationContract] public byte[][] GlbEnumGetListCopy(string filter, string sort) { return Read(set => List(set, "GlbEnum", filter, sort, Records.Plain)); }
+        [OperationContract] public byte[][] GlbSettingDataGetListCopy(string filter, string sort) { return Read(set => List(set, "GlbSettingData", filter, sort, Records.Plain)); }
         [OperationContract] public byte[] GlbSettingDataGetRobj(string zguid) { return Read(set => One(set, "GlbSettingData", zguid, Records.Plain)); }
 
         /// <summary>Deletes the rows named, then writes the rows given.</summary>

@@ -49,15 +49,18 @@ namespace GarleRo.Tests.ABase
             Assert.Equal("B", copy.ElementGet("ZGuid"));
             Assert.Null(copy.ElementGet("NoSuchColumn"));
 
-            using (Form form = new Form())
+            UiDriver.Run(() =>
             {
-                ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-                form.Controls.Add(combo);
-                combo.Items.AddRange(new object[] { a, b });
-                combo.SelectedItem = copy;
-                Assert.Equal(1, combo.SelectedIndex);
-                Assert.Equal("分部", combo.Text == "" ? combo.SelectedItem.ToString() : combo.Text);
-            }
+                using (Form form = new Form())
+                {
+                    ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+                    form.Controls.Add(combo);
+                    combo.Items.AddRange(new object[] { a, b });
+                    combo.SelectedItem = copy;
+                    Assert.Equal(1, combo.SelectedIndex);
+                    Assert.Equal("分部", combo.Text == "" ? combo.SelectedItem.ToString() : combo.Text);
+                }
+            });
         }
     }
 
@@ -107,21 +110,24 @@ namespace GarleRo.Tests.ABase
         [Fact]
         public void BoldButtonFormatsTheSelection()
         {
-            using (Form form = new Form())
+            UiDriver.Run(() =>
             {
-                RtfEditor editor = new RtfEditor { Dock = DockStyle.Fill };
-                form.Controls.Add(editor);
-                form.Show();
-                Application.DoEvents();
-                editor.RtfLibrary.SelectedText = "hello world";
-                editor.RtfLibrary.Select(0, 5);
-                ToolStripButton bold = (ToolStripButton)typeof(RtfEditor).GetField("zmButBold", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
-                Assert.IsAssignableFrom<Image>(new System.ComponentModel.ComponentResourceManager(typeof(RtfEditor)).GetObject("zmButBold.Image"));
-                bold.PerformClick();
-                Assert.True(editor.RtfLibrary.SelectionFont.Bold);
-                editor.RtfLibrary.Select(6, 5);
-                Assert.False(editor.RtfLibrary.SelectionFont.Bold);
-            }
+                using (Form form = new Form())
+                {
+                    RtfEditor editor = new RtfEditor { Dock = DockStyle.Fill };
+                    form.Controls.Add(editor);
+                    form.Show();
+                    Application.DoEvents();
+                    editor.RtfLibrary.SelectedText = "hello world";
+                    editor.RtfLibrary.Select(0, 5);
+                    ToolStripButton bold = (ToolStripButton)typeof(RtfEditor).GetField("zmButBold", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+                    Assert.IsAssignableFrom<Image>(new System.ComponentModel.ComponentResourceManager(typeof(RtfEditor)).GetObject("zmButBold.Image"));
+                    bold.PerformClick();
+                    Assert.True(editor.RtfLibrary.SelectionFont.Bold);
+                    editor.RtfLibrary.Select(6, 5);
+                    Assert.False(editor.RtfLibrary.SelectionFont.Bold);
+                }
+            });
         }
     }
 }

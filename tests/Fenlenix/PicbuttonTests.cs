@@ -19,30 +19,33 @@ namespace GarleRo.Tests.Fenlenix
         [Fact]
         public void CheckedShowsTheSignAndDisabledSuppressesClick()
         {
-            using (Form form = new Form())
-            using (Bitmap sign = new Bitmap(16, 16))
+            UiDriver.Run(() =>
             {
-                Picbutton button = new Picbutton { Width = 80, Height = 40, ImageCheckedSign = sign };
-                form.Controls.Add(button);
-                form.Show();
-                int clicks = 0;
-                button.Click += (s, e) => clicks++;
+                using (Form form = new Form())
+                using (Bitmap sign = new Bitmap(16, 16))
+                {
+                    Picbutton button = new Picbutton { Width = 80, Height = 40, ImageCheckedSign = sign };
+                    form.Controls.Add(button);
+                    form.Show();
+                    int clicks = 0;
+                    button.Click += (s, e) => clicks++;
 
-                button.Checked = true;
-                PictureBox mark = button.Controls.OfType<PictureBox>().Single();
-                Assert.Same(sign, mark.Image);
-                button.Checked = false;
-                Assert.Empty(button.Controls.OfType<PictureBox>());
+                    button.Checked = true;
+                    PictureBox mark = button.Controls.OfType<PictureBox>().Single();
+                    Assert.Same(sign, mark.Image);
+                    button.Checked = false;
+                    Assert.Empty(button.Controls.OfType<PictureBox>());
 
-                Click(button);
-                Assert.Equal(1, clicks);
-                button.Enabled = false;
-                Click(button);
-                Assert.Equal(1, clicks);
-                button.Enabled = true;
-                Click(button);
-                Assert.Equal(2, clicks);
-            }
+                    Click(button);
+                    Assert.Equal(1, clicks);
+                    button.Enabled = false;
+                    Click(button);
+                    Assert.Equal(1, clicks);
+                    button.Enabled = true;
+                    Click(button);
+                    Assert.Equal(2, clicks);
+                }
+            });
         }
     }
 }

@@ -51,14 +51,17 @@ namespace GarleRo.Tests.PstABase
             Assert.Equal("管理员", op.GetShowText(110202001));
             Assert.Equal("", op.GetShowText(1));
 
-            using (Form form = new Form())
+            UiDriver.Run(() =>
             {
-                ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = states };
-                form.Controls.Add(combo);
-                form.Show();
-                combo.SelectedItem = op.GetRobj(110203002);
-                Assert.Equal(1, combo.SelectedIndex);
-            }
+                using (Form form = new Form())
+                {
+                    ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = states };
+                    form.Controls.Add(combo);
+                    form.Show();
+                    combo.SelectedItem = op.GetRobj(110203002);
+                    Assert.Equal(1, combo.SelectedIndex);
+                }
+            });
         }
     }
 
@@ -67,33 +70,39 @@ namespace GarleRo.Tests.PstABase
         [Fact]
         public void WorkRunsOffTheUiThreadAndCompletesWithItsRetinfo()
         {
-            int uiThread = Thread.CurrentThread.ManagedThreadId;
-            int workThread = 0;
-            ProgressBarStyle styleSeen = ProgressBarStyle.Blocks;
-            Retinfo completed = new Retinfo();
-            using (Form parent = new Form())
+            UiDriver.Run(() =>
             {
-                ProgressBarProtectWorker worker = new ProgressBarProtectWorker();
-                worker.DoWork += (s, e) =>
+                int uiThread = Thread.CurrentThread.ManagedThreadId;
+                int workThread = 0;
+                ProgressBarStyle styleSeen = ProgressBarStyle.Blocks;
+                Retinfo completed = new Retinfo();
+                using (Form parent = new Form())
                 {
-                    workThread = Thread.CurrentThread.ManagedThreadId;
-                    e.RenewalUi(ProgressBarStyle.Marquee);
-                    foreach (Form open in Application.OpenForms)
-                        if (open is ProgressBarDialogForm) styleSeen = UiDriver.Field<ProgressBar>(open, "zmOneBar").Style;
-                    e.ShowInfo(10, 4, "导出", "第 4 项");
-                    e.Retinfo = new Retinfo { IsRight = true, Message = "完成" };
-                    e.CloseForm();
-                };
-                bool done = false;
-                worker.RunWorkerCompleted += (s, e) => { completed = e.Retinfo; done = true; };
-                parent.Shown += (s, e) => worker.RunWorkerAsync(parent);
-                parent.Show();
-                UiDriver.PumpUntil(() => done);
-            }
-            Assert.NotEqual(uiThread, workThread);
-            Assert.Equal(ProgressBarStyle.Marquee, styleSeen);
-            Assert.True(completed.IsRight);
-            Assert.Equal("完成", completed.Message);
+                    ProgressBarProtectWorker worker = new ProgressBarProtectWorker();
+                    worker.DoWork += (s, e) =>
+                    {
+                        workThread = Thread.CurrentThread.ManagedThreadId;
+                        e.RenewalUi(ProgressBarStyle.Marquee);
+                        parent.Invoke((MethodInvoker)(() =>
+                        {
+                            foreach (Form open in Application.OpenForms)
+                                if (open is ProgressBarDialogForm) styleSeen = UiDriver.Field<ProgressBar>(open, "zmOneBar").Style;
+                        }));
+                        e.ShowInfo(10, 4, "导出", "第 4 项");
+                        e.Retinfo = new Retinfo { IsRight = true, Message = "完成" };
+                        e.CloseForm();
+                    };
+                    bool done = false;
+                    worker.RunWorkerCompleted += (s, e) => { completed = e.Retinfo; done = true; };
+                    parent.Shown += (s, e) => worker.RunWorkerAsync(parent);
+                    parent.Show();
+                    UiDriver.PumpUntil(() => done);
+                }
+                Assert.NotEqual(uiThread, workThread);
+                Assert.Equal(ProgressBarStyle.Marquee, styleSeen);
+                Assert.True(completed.IsRight);
+                Assert.Equal("完成", completed.Message);
+            });
         }
     }
 
@@ -104,22 +113,27 @@ namespace GarleRo.Tests.PstABase
         [InlineData("-3")]
         public void NonPositiveNumberIsRefused(string typed)
         {
-            using (SortTaxisNumber dialog = new SortTaxisNumber())
-            using (UiDriver ui = new UiDriver(form =>
+            UiDriver.Run(() =>
             {
-                if (form != dialog) return;
-                TextBox number = UiDriver.Field<TextBox>(dialog, "zmNumber");
-                Button ok = UiDriver.Field<Button>(dialog, "zmOk");
-                number.Text = typed;
-                ok.PerformClick();
-                number.Text = "3";
-                ok.PerformClick();
-            }))
-            {
-                Assert.Equal(DialogResult.OK, dialog.ShowDialog());
-                Assert.Equal(new[] { "无效的整数值！" }, ui.Messages);
-                Assert.Equal(3, dialog.ExeNumber);
-            }
+                using (Form owner = new Form())
+                using (SortTaxisNumber dialog = new SortTaxisNumber())
+                using (UiDriver ui = new UiDriver(form =>
+                {
+                    if (form != dialog) return;
+                    TextBox number = UiDriver.Field<TextBox>(dialog, "zmNumber");
+                    Button ok = UiDriver.Field<Button>(dialog, "zmOk");
+                    number.Text = typed;
+                    ok.PerformClick();
+                    number.Text = "3";
+                    ok.PerformClick();
+                }))
+                {
+                    owner.Show();
+                    Assert.Equal(DialogResult.OK, dialog.ShowDialog(owner));
+                    Assert.Equal(new[] { "无效的整数值！" }, ui.Messages);
+                    Assert.Equal(3, dialog.ExeNumber);
+                }
+            });
         }
     }
 }

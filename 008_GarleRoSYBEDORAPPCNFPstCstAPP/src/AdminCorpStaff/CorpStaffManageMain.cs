@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using GarleRo.SYBEDOR.ALL.ABase;
 using GarleRo.SYBEDOR.ALL.PST.ABase;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
+using Retinfo = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.Retinfo;
+using UserCredentials = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials;
 using GarleRo.SYBEDOR.APP.Dal;
 
 namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
@@ -204,7 +206,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
                 // and selected again after the reload.
                 newRobj.ZGuid = ZGuidManage.GetNewZGuid();
 
-                CorpStaffManageOp jsc = new CorpStaffManageOp(ModuleLaunch, ExecuteType.AddNew, newRobj);
+                CorpStaffManageOp jsc = new CorpStaffManageOp(ModuleLaunch, ExecuteType.New, newRobj);
                 if (jsc.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     _SelectingDgvZGuid = newRobj.ZGuid;

@@ -5,8 +5,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using GarleRo.SYBEDOR.ALL.ABase;
-using GarleRo.SYBEDOR.ALL.ZPub;
-using GarleRo.SYBEDOR.ALL.ZPri;
 using GarleRo.SYBEDOR.APP.Dal;
 using GarleRo.SYBEDOR.ALL.PST.ABase;
 

@@ -108,16 +108,16 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
      
             // These two modes never offer an export.
             if (
-                (int)ModuleLaunch.AppMain.DbServerMode == (int)EnumDbServerMode.SingleAlone
+                (int)ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.LocalhostSQLite
                 ||
-                (int)ModuleLaunch.AppMain.DbServerMode == (int)EnumDbServerMode.HostSlaveSwitch
+                (int)ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLite
                )
             {
                 zmMsg.Text = "服务器构架模式为："
                     + Environment.NewLine + Environment.NewLine
-                    + "“" + tAppGlbEnumKeyValueOp.GetShowText((int)EnumDbServerMode.SingleAlone) + "”"
+                    + "“" + tAppGlbEnumKeyValueOp.GetShowText((int)DbServerMode.LocalhostSQLite) + "”"
                     + "或"
-                    + "“" + tAppGlbEnumKeyValueOp.GetShowText((int)EnumDbServerMode.HostSlaveSwitch) + "”"
+                    + "“" + tAppGlbEnumKeyValueOp.GetShowText((int)DbServerMode.RemoteSQLite) + "”"
                     + Environment.NewLine + Environment.NewLine
                     + "不需要“服务器数据导出！”";
                 zmUpHandInData.Enabled = false;
@@ -127,14 +127,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             }
             else
                 if (
-                    (int)ModuleLaunch.AppMain.DbServerMode == (int)EnumDbServerMode.HostSimpleAlone
+                    (int)ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLServer
                     ||
-                    (int)ModuleLaunch.AppMain.DbServerMode == (int)EnumDbServerMode.HostAndSlaveInstant
+                    (int)ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteService
                    )
                 {
                     // WareHouse may export only downward. It also needs a non-empty setting sign
                     // that the server reports as unchanged.
-                    if ((int)ModuleLaunch.AppMain.DbServerClass == (int)EnumDbServerClass.WareHouse)
+                    if ((int)ModuleLaunch.AppMain.DbServerClass == (int)DbServerClass.WareHouse)
                     {
                         if (string.IsNullOrEmpty(tSettingSign))
                         {
@@ -161,7 +161,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                         zmUpHandInData.Enabled = false;
                         zmDownUpdateData.Enabled = true;
                     }
-                    else if ((int)ModuleLaunch.AppMain.DbServerClass == (int)EnumDbServerClass.AssemblyLink)
+                    else if ((int)ModuleLaunch.AppMain.DbServerClass == (int)DbServerClass.AssemblyLink)
                     {
                         // AssemblyLink may export in both directions.
                         zmMsg.Text = "导出“服务器数据”可能需要较长时间，请耐心等待！"
@@ -170,7 +170,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                         zmUpHandInData.Enabled = true;
                         zmDownUpdateData.Enabled = true;
                     }
-                    else if ((int)ModuleLaunch.AppMain.DbServerClass == (int)EnumDbServerClass.BranchStore)
+                    else if ((int)ModuleLaunch.AppMain.DbServerClass == (int)DbServerClass.BranchStore)
                     {
                         // BranchStore may export only upward.
                         zmMsg.Text = "导出“服务器数据”可能需要较长时间，请耐心等待！"
@@ -207,7 +207,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 myDataExport("IGM数据_向下更新_全部["
                               + DateTime.Now.ToString("yyyy-MM-dd")
                               + "]["
-                              + tAppGlbEnumKeyValueOp.GetShowText((int)EnumDbServerClass.WareHouse) + "].IGMAPD",
+                              + tAppGlbEnumKeyValueOp.GetShowText((int)DbServerClass.WareHouse) + "].IGMAPD",
                              SettingOrDataDocumentMotive.Lower,
                              SettingOrDataDocumentMode.All);
             }
@@ -216,7 +216,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 myDataExport("IGM数据_向下更新_部分["
                               + DateTime.Now.ToString("yyyy-MM-dd")
                               + "]["
-                              + tAppGlbEnumKeyValueOp.GetShowText((int)EnumDbServerClass.WareHouse) + "].IGMAPD",
+                              + tAppGlbEnumKeyValueOp.GetShowText((int)DbServerClass.WareHouse) + "].IGMAPD",
                              SettingOrDataDocumentMotive.Lower,
                              SettingOrDataDocumentMode.Changed);
             }
@@ -308,15 +308,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                     var z = tHdOp.FilesDownload(tListFile, GarleRo.SYBEDOR.ALL.ABase.BatchOperateExisted.None);
                     if (z.IsRight)
                     {
-                        // The server-side cleanup with z.PlusStr runs only after a successful
-                        // download.
+                        // The server-side cleanup runs only after a successful download.
                         MessageBox.Show(this, "成功！",
                                         "提示",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Information);
 
                         //服务端，接受文件缓存清理
-                        tHdOp.ServiceFileDelete(z.PlusStr);
+                        tHdOp.ServiceFileDelete(tLogicReturn.PlusStr);
                     }
                     else
                     {

@@ -5,6 +5,8 @@ using GarleRo.SYBEDOR.ALL.PST.ABase;
 using GarleRo.SYBEDOR.APP.Dal;
 using GarleRo.SYBEDOR.ALL.ABase;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
+using Retinfo = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.Retinfo;
+using UserCredentials = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials;
 
 namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
 {
@@ -147,23 +149,23 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
 
             // Modes are compared as ints. Central and Mutual never allow cleanup; an unknown mode
             // keeps the button disabled.
-            if ((int)this.ModuleLaunch.AppMain.DbServerMode == (int)enumYYYCNFDbServerMode.Central
-                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)enumYYYCNFDbServerMode.Mutual
+            if ((int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.LocalhostSQLite
+                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLite
                 )
             {
                 this.zmMsg.Text = "服务器构架模式为：" + Environment.NewLine + Environment.NewLine
-                                + "“" + aguKeyValue.GetShowText((int)enumYYYCNFDbServerMode.Central) + "”"
-                                + "或“" + aguKeyValue.GetShowText((int)enumYYYCNFDbServerMode.Mutual) + "”"
+                                + "“" + aguKeyValue.GetShowText((int)DbServerMode.LocalhostSQLite) + "”"
+                                + "或“" + aguKeyValue.GetShowText((int)DbServerMode.RemoteSQLite) + "”"
                                 + Environment.NewLine + Environment.NewLine
                                 + "不需要“服务器设置整理！”";
                 this.zmClearUpSetting.Enabled = false;
             }
-            else if ((int)this.ModuleLaunch.AppMain.DbServerMode == (int)enumYYYCNFDbServerMode.SynchronizeCentral
-                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)enumYYYCNFDbServerMode.SynchronizeMutual
+            else if ((int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLServer
+                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteService
                 )
             {
                 // In synchronising modes only the Main server level may run the cleanup.
-                if ((int)this.ModuleLaunch.AppMain.DbServerClass == (int)enumYYYCNFDbServerClass.Main)
+                if ((int)this.ModuleLaunch.AppMain.DbServerClass == (int)DbServerClass.WareHouse)
                 {
                     this.zmMsg.Text = "服务器设置的新建标记、修改标记、删除日志等是为了导入导出服务！"
                                     + Environment.NewLine + Environment.NewLine
@@ -172,7 +174,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 }
                 else
                 {
-                    this.zmMsg.Text = "服务器级别 不是“" + aguKeyValue.GetShowText((int)enumYYYCNFDbServerClass.Main) + "”"
+                    this.zmMsg.Text = "服务器级别 不是“" + aguKeyValue.GetShowText((int)DbServerClass.WareHouse) + "”"
                                     + Environment.NewLine + Environment.NewLine
                                     + "不可以进行“服务器设置整理！”";
                     this.zmClearUpSetting.Enabled = false;

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using GarleRo.SYBEDOR.ALL.PST.ABase;
 using GarleRo.SYBEDOR.APP.Dal;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
+using Retinfo = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.Retinfo;
+using UserCredentials = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials;
 using GarleRo.SYBEDOR.ALL.ABase;
 using System.Xml.Serialization;
 
@@ -101,8 +103,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
 
             // Local and Web modes need no marker, so creation is never offered there.
             if (
-                (int)this.ModuleLaunch.AppMain.DbServerMode == (int)AppGlbEnum.ServerMode.Local
-                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)AppGlbEnum.ServerMode.Web
+                (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.LocalhostSQLite
+                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLite
                 )
             {
                 zmMsg.Text = "服务器构架模式为：" + Environment.NewLine + Environment.NewLine
@@ -112,13 +114,13 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             }
 
             else if (
-                (int)this.ModuleLaunch.AppMain.DbServerMode == (int)AppGlbEnum.ServerMode.Client
-                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)AppGlbEnum.ServerMode.DClient
+                (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLServer
+                || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteService
                 )
             {
                 // Only a Main-level server may create a marker. Any other level gets a message and
                 // a disabled button.
-                if ((int)this.ModuleLaunch.AppMain.DbServerClass == (int)AppGlbEnum.ServerClass.Main)
+                if ((int)this.ModuleLaunch.AppMain.DbServerClass == (int)DbServerClass.WareHouse)
                 {
                     if (string.IsNullOrEmpty(settingSign))
                     {

@@ -5,6 +5,8 @@ using GarleRo.SYBEDOR.ALL.PST.ABase;
 using GarleRo.SYBEDOR.ALL.ABase;
 using System.IO;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
+using Retinfo = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.Retinfo;
+using UserCredentials = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials;
 
 namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleCommon
 {

@@ -42,7 +42,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain
             Retinfo ret;
             if (filesList.Count > 0)
             {
-                ret = this.ModuleLaunch.AppMain.AppCSHdIoOperate.FilesDownload(filesList);
+                ret = this.ModuleLaunch.AppMain.AppCSHdIoOperate.FilesDownload(filesList, BatchOperateExisted.Cancel);
                 if (!ret.IsRight || !File.Exists(filesItem.FilePath))
                 {
                     MessageBox.Show(this.ModuleLaunch.AppMain.AsShowUI, "解决中文输入法全角问题失败！" + Environment.NewLine + Environment.NewLine + ret.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -147,6 +147,15 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin {
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapHeaderAttribute("UserCredentialsValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://soap-service.example/GlbSettingDataGetListCopy", RequestNamespace="http://soap-service.example/", ResponseNamespace="http://soap-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlArrayItemAttribute(DataType="base64Binary", IsNullable=false)]
+        public byte[][] GlbSettingDataGetListCopy(string filter, string sort) {
+            object[] results = this.Invoke("GlbSettingDataGetListCopy", new object[] {filter, sort});
+            return ((byte[][])(results[0]));
+        }
+
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("UserCredentialsValue")]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://soap-service.example/GlbSettingDataGetRobj", RequestNamespace="http://soap-service.example/", ResponseNamespace="http://soap-service.example/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] GlbSettingDataGetRobj(string zguid) {
