@@ -157,20 +157,29 @@ namespace SoapServer
             });
         }
 
+        /// <summary>Merges the entries sent (only the changed ones) into the caller's settings blob.</summary>
         [OperationContract]
         public Retinfo CorpStaffSettingDataSetData(byte[] data)
         {
             string staff = _Caller.Require();
             return Change(set =>
             {
-                string text;
-                using (StreamReader reader = new StreamReader(new MemoryStream(data ?? new byte[0]), true))
-                {
-                    text = reader.ReadToEnd();
-                }
+                System.Xml.XmlDocument sent = new System.Xml.XmlDocument();
+                sent.Load(new MemoryStream(data ?? new byte[0]));
                 DataRow row = set.Tables["CorpStaffSettingData"].Rows.Find(staff);
-                if (row == null) set.Tables["CorpStaffSettingData"].Rows.Add(staff, text);
-                else row["ZData"] = text;
+                System.Xml.XmlDocument blob = new System.Xml.XmlDocument();
+                blob.LoadXml(row == null ? "<D />" : (string)row["ZData"]);
+                foreach (System.Xml.XmlNode entry in sent.SelectNodes("//D/N"))
+                {
+                    string key = entry.SelectSingleNode("K").InnerText;
+                    foreach (System.Xml.XmlNode old in blob.SelectNodes("//D/N"))
+                    {
+                        if (old.SelectSingleNode("K").InnerText == key) blob.DocumentElement.RemoveChild(old);
+                    }
+                    blob.DocumentElement.AppendChild(blob.ImportNode(entry, true));
+                }
+                if (row == null) set.Tables["CorpStaffSettingData"].Rows.Add(staff, blob.OuterXml);
+                else row["ZData"] = blob.OuterXml;
                 DataStore.Changed(set, "CorpStaffSettingData", staff);
                 return Retinfo.Right();
             });

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarleRo.LIB.DNF.Fenlenix;
+using GarleRo.SYBEDOR.ALL.PST.ABase;
+using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP;
+using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminOther;
+using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleCommon;
+using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain;
+using Xunit;
+
+namespace GarleRo.Tests.Client
+{
+    public class LoginTests
+    {
+        [Fact]
+        public void EmptyServerAndWrongPasswordAreRefusedWithTheFormsMessages()
+        {
+            UiDriver.Run(() =>
+            {
+                UiDriver ui = null;
+                using (AppLogin login = new AppLogin())
+                using (ui = new UiDriver(form =>
+                {
+                    if (form != login) return;
+                    Client.Login(form, "", "admin", "admin");
+                    Client.Login(form, Client.ServerUri, "admin", "wrong");
+                    UiDriver.PumpUntil(() => ui.Messages.Count >= 2);
+                    Client.Login(form, Client.ServerUri, "admin", "admin");
+                }))
+                {
+                    Assert.Equal(DialogResult.Yes, login.ShowDialog());
+                    Assert.Equal("“服务器”不能为空！", ui.Messages[0]);
+                    Assert.StartsWith("登陆信息错误：", ui.Messages[1]);
+                    Assert.Equal("admin", login.UserCredentials.UserName);
+                    Assert.Equal(110202001, login.UserCredentials.RecClass);
+                    Assert.Equal(32, login.UserCredentials.SessionZGuid.Length);
+                    Assert.Equal(Client.ServerUri, new GarleRo.SYBEDOR.ALL.PST.ABase.GlbClientCfgManage().Read("AppLogin_ServerURI"));
+                }
+            });
+        }
+    }
+}
+
+namespace GarleRo.Tests.Client
+{
+    public class MainWindowTests
+    {
+        static T Field<T>(object owner, string name) { return UiDriver.Field<T>(owner, name); }
+
+        [Fact]
+        public void StartupBuildsTheAdministrationNavigateAndItsServices()
+        {
+            UiDriver.Run(() =>
+            {
+                List<Form> opened = new List<Form>();
+                using (UiDriver ui = new UiDriver(form => opened.Add(form)))
+                {
+                    AppMain main = Client.Start();
+                    try
+                    {
+                        // J3: title from the server, AppZLib downloaded by MD5 and loaded, the licence guide shown.
+                        Assert.Equal("业务管理分析系统 v5.5.6 - 星河软件", main.Text);
+                        Assert.Equal("未注册", Field<Label>(main, "zmTitleCorp").Text);
+                        Assert.Equal("SYBEDOR.APP.AppZLib", main.AppZLib.GetType().Assembly.GetName().Name);
+                        string appZLib = Path.Combine(Application.StartupPath, "AppZLib", "SYBEDOR.APP.AppZLib.dll");
+                        Assert.Equal(main.AppCSHdIoOperate.ServiceFileMD5(main.UserCredentials.ServerURI + "Client.CNF.CST.v5.5.6/AppZLib/SYBEDOR.APP.AppZLib.dll"), main.AppCSHdIoOperate.ClientFileMD5(appZLib));
+                        UiDriver.PumpUntil(() => opened.OfType<LicActivationGuide>().Any());
+                        Assert.Contains(opened, f => f is LicActivationGuide);
+
+                        // J4: the administration navigate is selected, its menus and shortcut tiles are built.
+                        Assert.Equal(ModuleLaunchAPP.AdminNavigateZGuid, main.SelectedNavigate.ZGuid);
+                        MenuStrip menus = Field<MenuStrip>(main, "zmMainMenuStrip");
+                        Assert.Equal(new[] { "职员管理", "数据库服务器", "系统设置" }, menus.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+                        ShortcutListForm shortcuts = main.MdiChildren.OfType<ShortcutListForm>().Single();
+                        Assert.Equal(ModuleLaunchAPP.AdminEntries.Count, Field<FlowLayoutPanel>(shortcuts, "zmPanelTop").Controls.Count + Field<FlowLayoutPanel>(shortcuts, "zmPanelBottom").Controls.Count);
+
+                        // J5: a menu opens its MDI form once, with its button on the window bar.
+                        ToolStripMenuItem logSearch = ((ToolStripMenuItem)menus.Items[0]).DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == "日志搜索");
+                        logSearch.PerformClick();
+                        logSearch.PerformClick();
+                        Assert.Single(main.MdiChildren.OfType<GlbLogStorageSearchMain>());
+                        Dictionary<Form, Button> bar = Field<Dictionary<Form, Button>>(main, "_MdiClientFormButton");
+                        Assert.Equal("日志搜索", bar[main.MdiChildren.OfType<GlbLogStorageSearchMain>().Single()].Text);
+
+                        // J10: the notice bar carries the server's licence warning.
+                        ReadOnlyCollection<LinkLabel> notices = main.ModuleList.Last().ShowToAppNotice();
+                        Assert.StartsWith("本软件尚未注册激活", notices.Single().Text);
+
+                        // J8: the about box shows the server's texts.
+                        using (AboutBox about = new AboutBox(main.ModuleList.Last()))
+                        using (UiDriver aboutUi = new UiDriver(form => { if (form is AboutBox) form.Close(); }))
+                        {
+                            about.ShowDialog(main);
+                            Assert.Contains(about.Controls.Cast<Control>().SelectMany(AllControls), c => c.Text.Contains("试用版"));
+                        }
+                    }
+                    finally
+                    {
+                        main.Close();
+                        main.Dispose();
+                    }
+                }
+            });
+        }
+
+        static IEnumerable<Control> AllControls(Control control)
+        {
+            yield return control;
+            foreach (Control child in control.Controls)
+                foreach (Control item in AllControls(child)) yield return item;
+        }
+    }
+}
+
+namespace GarleRo.Tests.Client
+{
+    public class AppServiceRuleTests
+    {
+        [Fact]
+        public void PermissionsFilterTheMenusAndSettingsSurviveANewRead()
+        {
+            UiDriver.Run(() =>
+            {
+                using (UiDriver ui = new UiDriver())
+                {
+                    AppMain main = Client.Start();
+                    try
+                    {
+                        ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
+                        Assert.Equal("http://x:1/WebService/AppUserAndAdmin.asmx", app.WebServiceURL(typeof(GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.AppUserAndAdmin), "http://x:1/"));
+                        Assert.Equal(Client.ServerUri + "WebService/UserLoginManage.asmx", app.WebServiceURL(typeof(GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebUserLoginManage.UserLoginManage)));
+
+                        // A staff member who is not an administrator sees only what his permission keys allow.
+                        NavigateInfo admin = main.SelectedNavigate;
+                        main.UserCredentials.RecClass = 110202002;
+                        main.UserCredentials.Popedom = "A1A6AD48FB2D4b0dA835F72EE7BE7188/X";
+                        Assert.True(main.IsHasPopedom("X"));
+                        Assert.False(main.IsHasPopedom("A1A6AD48"));
+                        ToolStripItem[] menus = app.MenusList(admin);
+                        Assert.Equal("职员管理", menus.Single().Text);
+                        Assert.Equal(new[] { "日志搜索" }, ((ToolStripMenuItem)menus[0]).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+                        Assert.Single(app.ShortcutDescribeList(admin));
+                        Assert.Empty(app.MenusList(new NavigateInfo { ZGuid = "OTHER", ShowText = "其它" }));
+                        Assert.Equal(new[] { "日志搜索" }, app.PopedomKeyToShowText(new List<string> { "A1A6AD48FB2D4b0dA835F72EE7BE7188", "X" }.AsReadOnly()).ToArray());
+                        main.UserCredentials.RecClass = 110202001;
+
+                        // Per-staff settings are kept on the server.
+                        string value = Guid.NewGuid().ToString("N");
+                        StaffSettingDataManage settings = new StaffSettingDataManage(app);
+                        settings.Write("TestKey", value);
+                        settings.Save();
+                        UiDriver.PumpUntil(() => new StaffSettingDataManage(app).Read("TestKey") == value);
+                        Assert.Equal(value, new StaffSettingDataManage(app).Read("TestKey"));
+                    }
+                    finally
+                    {
+                        main.Close();
+                        main.Dispose();
+                    }
+                }
+            });
+        }
+    }
+}
