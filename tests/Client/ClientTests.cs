@@ -91,6 +91,20 @@ namespace GarleRo.Tests.Client
                         ReadOnlyCollection<LinkLabel> notices = main.ModuleList.Last().ShowToAppNotice();
                         Assert.StartsWith("本软件尚未注册激活", notices.Single().Text);
 
+                        // J9: the guide comes back every 5 minutes.
+                        Timer nag = Field<Timer>(main, "_LicActivationGuideTimer");
+                        Assert.True(nag.Enabled);
+                        Assert.Equal(5 * 60 * 1000, nag.Interval);
+
+                        // J6: clicking the user name opens one's own staff record for editing.
+                        string ownTitle = null;
+                        using (UiDriver own = new UiDriver(form => { if (form is GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff.CorpStaffManageOp) { ownTitle = form.Text; form.Close(); } }))
+                        {
+                            typeof(AppMain).GetMethod("UserOpButton_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Invoke(main, new object[] { Field<LinkLabel>(main, "zmUserName"), null });
+                        }
+                        Assert.Equal("职员信息及权限 - 修改 [admin]", ownTitle);
+
                         // J8: the about box shows the server's texts.
                         using (AboutBox about = new AboutBox(main.ModuleList.Last()))
                         using (UiDriver aboutUi = new UiDriver(form => { if (form is AboutBox) form.Close(); }))
