@@ -80,8 +80,7 @@ namespace GarleRo.Tests
             {
                 UiWork.Add(() =>
                 {
-                    // Let the window system's events about earlier tests' forms arrive and be handled first.
-                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Settle();
                     try { action(); }
                     catch (Exception exp) { failure = exp; }
                     finally { finished.Set(); }
@@ -89,6 +88,15 @@ namespace GarleRo.Tests
                 finished.Wait();
             }
             if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        /// <summary>
+        /// Lets the window system's pending events (about forms closed just before) arrive and be handled, so that
+        /// none of them reaches the next modal form.
+        /// </summary>
+        public static void Settle()
+        {
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
         /// <summary>Pumps this thread's messages until the condition holds (at most 60 s).</summary>

@@ -17,6 +17,7 @@ namespace SoapServer
         public const string SettingProductTitle = "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604";
         public const string SettingStaffLinkSybedorMode = "3C5E8A1F9B2D4E7A8C6F0D1B2A3E4F59";
         public const int SystemBranchClass = 110402001;
+        public const int StaffOrdinaryClass = 110202002;
         const string CopyrightWarningText = "本软件尚未注册激活，只能试用。请通过“注册激活 向导”取得授权。";
         const int UnregisteredPeriods = 12;
 
@@ -225,6 +226,7 @@ namespace SoapServer
                 if (row.IsNull("ZGuid") || (string)row["ZGuid"] == "") row["ZGuid"] = ZGuidManage.GetNewZGuid();
                 if (row.IsNull("UserName") || ((string)row["UserName"]).Trim() == "") return Retinfo.Wrong("职员名称不能为空！");
                 if (table.Rows.Find(row["ZGuid"]) != null || NameTaken(set, (string)row["UserName"], null)) return Retinfo.Wrong("职员名称已经存在！");
+                if (row.IsNull("RecClass")) row["RecClass"] = StaffOrdinaryClass;
                 row["Taxis"] = NextTaxis(table);
                 row["CdcSign"] = ZGuidManage.GetNewZGuid();
                 table.Rows.Add(row);
