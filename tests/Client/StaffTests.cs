@@ -67,5 +67,79 @@ namespace GarleRo.Tests.Client
                 }
             });
         }
+
+        static AppCorpStaffManageRobj Insert(GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.AppUserAndAdmin server, string name)
+        {
+            AppCorpStaffManageRobj robj = new AppCorpStaffManageRobj { ZGuid = ZGuidManage.GetNewZGuid(), UserName = name, UPassword = "X", BranchStore = "2DC1713DEB324245A5C2FAFAC6EF4F7D", RecState = 110203001 };
+            Assert.True(server.CorpStaffManageRowIns(RobjConverter<AppCorpStaffManageRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
+            return robj;
+        }
+
+        static List<AppCorpStaffManageRobj> Rows(CorpStaffManageMain staffMain)
+        {
+            return UiDriver.Field<DataGridView>(staffMain, "zmDGV").Rows.Cast<DataGridViewRow>().Select(r => (AppCorpStaffManageRobj)r.DataBoundItem).ToList();
+        }
+
+        static void Select(CorpStaffManageMain staffMain, string zguid)
+        {
+            DataGridView grid = UiDriver.Field<DataGridView>(staffMain, "zmDGV");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((AppCorpStaffManageRobj)r.DataBoundItem).ZGuid == zguid);
+            grid.ClearSelection();
+            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            row.Selected = true;
+        }
+
+        [Fact]
+        public void ReorderBatchStateAndDeleteThroughTheStaffForm()
+        {
+            UiDriver.Run(() =>
+            {
+                AppMain main = Client.Start();
+                try
+                {
+                    ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
+                    GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.AppUserAndAdmin server = new GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.AppUserAndAdmin();
+                    server.Url = app.WebServiceURL(server.GetType());
+                    server.UserCredentialsValue = new CredentialsCopy<GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials>().UserCredentialsCopy(main.UserCredentials);
+                    AppCorpStaffManageRobj a = Insert(server, "a" + Guid.NewGuid().ToString("N").Substring(0, 6));
+                    AppCorpStaffManageRobj b = Insert(server, "b" + Guid.NewGuid().ToString("N").Substring(0, 6));
+                    CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+
+                    using (UiDriver ui = new UiDriver(form =>
+                    {
+                        if (!(form is CorpStaffManageForRecStateOp)) return;
+                        ComboBox state = UiDriver.Field<ComboBox>(form, "zmUserState");
+                        state.SelectedItem = ((List<AppGlbEnumKeyValueRobj>)state.DataSource).Single(r => r.ID == 110203002);
+                        UiDriver.Field<Button>(form, "zmOk").PerformClick();
+                    }))
+                    {
+                        // J15: to the top; the order is the server's, so it survives a reload.
+                        Select(staffMain, b.ZGuid);
+                        UiDriver.Field<ToolStripMenuItem>(staffMain, "zmButSortUpTop").PerformClick();
+                        Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
+                        UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+                        Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
+
+                        // J17: batch state change.
+                        Select(staffMain, a.ZGuid);
+                        UiDriver.Field<ToolStripButton>(staffMain, "zmButRecState").PerformClick();
+                        Assert.Equal("离职", Rows(staffMain).Single(r => r.ZGuid == a.ZGuid).RecStateText);
+                        Assert.False(SignIn(a.UserName, "X").IsRight);
+
+                        // J14: delete after confirmation.
+                        Select(staffMain, a.ZGuid);
+                        UiDriver.Field<ToolStripButton>(staffMain, "zmButUserDel").PerformClick();
+                        Assert.DoesNotContain(Rows(staffMain), r => r.ZGuid == a.ZGuid);
+                        Assert.Equal(new[] { "确定要删除“" + a.UserName + "”？" }, ui.Messages.ToArray());
+                    }
+                }
+                finally
+                {
+                    main.Close();
+                    main.Dispose();
+                }
+            });
+        }
     }
 }
