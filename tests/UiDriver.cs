@@ -16,7 +16,6 @@ namespace GarleRo.Tests
         readonly HashSet<Form> _Seen = new HashSet<Form>();
         readonly Action<Form> _OnForm;
         public readonly List<string> Messages = new List<string>();
-        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
 
         public UiDriver(Action<Form> onForm = null)
         {
@@ -36,8 +35,7 @@ namespace GarleRo.Tests
                 {
                     Messages.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
                     MessageBoxButtons buttons = (MessageBoxButtons)form.GetType().GetField("msgbox_buttons", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                    form.DialogResult = Answers.Count > 0 ? Answers.Dequeue()
-                        : buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                    form.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 }
                 else if (_OnForm != null)
                 {

@@ -29,7 +29,7 @@ namespace GarleRo.Tests.Client
         }
 
         /// <summary>Creates AppMain, which shows AppLogin first, and logs in; other forms go to onForm.</summary>
-        public static AppMain Start(UiDriver ui = null, string user = "admin", string password = "admin")
+        public static AppMain Start(string user = "admin", string password = "admin")
         {
             using (UiDriver login = new UiDriver(form => { if (form is AppLogin) Login(form, ServerUri, user, password); }))
             {
