@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GarleRo.SYBEDOR.ALL.ABase;
+using GarleRo.SYBEDOR.ALL.PST.ABase;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff;
 using GarleRo.SYBEDOR.APP.Dal;
 using Xunit;
 using Login = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebUserLoginManage;
+using Web = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
 
 namespace GarleRo.Tests.Client
 {
@@ -38,7 +40,7 @@ namespace GarleRo.Tests.Client
                 {
                     ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
                     CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
-                    string name = "staff" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    string name = NewName("staff");
                     UiDriver ui = null;
                     using (ui = new UiDriver(form =>
                     {
@@ -51,7 +53,7 @@ namespace GarleRo.Tests.Client
                         UiDriver.Field<ToolStripButton>(staffMain, "zmButUserIns").PerformClick();
                         Assert.Equal(new[] { "出错：名称不能为空！", "出错：密码有错！" }, ui.Messages.ToArray());
                     }
-                    List<AppCorpStaffManageRobj> rows = UiDriver.Field<DataGridView>(staffMain, "zmDGV").Rows.Cast<DataGridViewRow>().Select(r => (AppCorpStaffManageRobj)r.DataBoundItem).ToList();
+                    List<AppCorpStaffManageRobj> rows = Rows(staffMain);
                     AppCorpStaffManageRobj added = rows.Single(r => r.UserName == name);
                     Assert.Equal("总部", added.BranchStoreText);
                     Assert.Equal("在职", added.RecStateText);
@@ -68,11 +70,39 @@ namespace GarleRo.Tests.Client
             });
         }
 
-        static AppCorpStaffManageRobj Insert(GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.AppUserAndAdmin server, string name)
+        static Web.AppUserAndAdmin Server(AppMain main)
         {
-            AppCorpStaffManageRobj robj = new AppCorpStaffManageRobj { ZGuid = ZGuidManage.GetNewZGuid(), UserName = name, UPassword = "X", BranchStore = "2DC1713DEB324245A5C2FAFAC6EF4F7D", RecState = 110203001 };
+            Web.AppUserAndAdmin server = new Web.AppUserAndAdmin();
+            server.Url = main.ModuleList.Last().WebServiceURL(server.GetType());
+            server.UserCredentialsValue = new CredentialsCopy<Web.UserCredentials>().UserCredentialsCopy(main.UserCredentials);
+            return server;
+        }
+
+        /// <summary>Adds a staff member whose password is "pw", straight through the server.</summary>
+        static AppCorpStaffManageRobj Insert(Web.AppUserAndAdmin server, string name, int recState = 110203001, string branch = "2DC1713DEB324245A5C2FAFAC6EF4F7D")
+        {
+            AppCorpStaffManageRobj robj = new AppCorpStaffManageRobj { ZGuid = ZGuidManage.GetNewZGuid(), UserName = name, BranchStore = branch, RecState = recState,
+                UPassword = new EncryptDecrypt().MD5ComputeHash("GarleRo.SYBEDOR.CorpStaff" + name.ToLower() + "pw").ToUpper() };
             Assert.True(server.CorpStaffManageRowIns(RobjConverter<AppCorpStaffManageRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
             return robj;
+        }
+
+        static AppCorpBranchStoreRobj InsertBranch(Web.AppUserAndAdmin server)
+        {
+            AppCorpBranchStoreRobj robj = new AppCorpBranchStoreRobj { ZGuid = ZGuidManage.GetNewZGuid(), ShowText = "分部" + Guid.NewGuid().ToString("N").Substring(0, 4), RecClass = 110402002, RecState = 110401001 };
+            Assert.True(server.CorpBranchStoreRowIns(RobjConverter<AppCorpBranchStoreRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
+            return robj;
+        }
+
+        /// <summary>The administration module's own permission tab of the staff dialog.</summary>
+        static CheckedListBox PopedomList(Form op)
+        {
+            return UiDriver.Field<CheckedListBox>(UiDriver.Field<Dictionary<IPopedomOpUI, TabPage>>(op, "_PopedomOpDict").Keys.OfType<AppPopedomOpUI>().Single(), "zmPopedomList");
+        }
+
+        static string NewName(string prefix)
+        {
+            return prefix + Guid.NewGuid().ToString("N").Substring(0, 6);
         }
 
         static List<AppCorpStaffManageRobj> Rows(CorpStaffManageMain staffMain)
@@ -98,11 +128,9 @@ namespace GarleRo.Tests.Client
                 try
                 {
                     ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.AppUserAndAdmin server = new GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.AppUserAndAdmin();
-                    server.Url = app.WebServiceURL(server.GetType());
-                    server.UserCredentialsValue = new CredentialsCopy<GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials>().UserCredentialsCopy(main.UserCredentials);
-                    AppCorpStaffManageRobj a = Insert(server, "a" + Guid.NewGuid().ToString("N").Substring(0, 6));
-                    AppCorpStaffManageRobj b = Insert(server, "b" + Guid.NewGuid().ToString("N").Substring(0, 6));
+                    Web.AppUserAndAdmin server = Server(main);
+                    AppCorpStaffManageRobj a = Insert(server, NewName("a"));
+                    AppCorpStaffManageRobj b = Insert(server, NewName("b"));
                     CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
 
@@ -125,7 +153,8 @@ namespace GarleRo.Tests.Client
                         Select(staffMain, a.ZGuid);
                         UiDriver.Field<ToolStripButton>(staffMain, "zmButRecState").PerformClick();
                         Assert.Equal("离职", Rows(staffMain).Single(r => r.ZGuid == a.ZGuid).RecStateText);
-                        Assert.False(SignIn(a.UserName, "X").IsRight);
+                        Assert.True(SignIn(b.UserName, "pw").IsRight);
+                        Assert.False(SignIn(a.UserName, "pw").IsRight);
 
                         // J14: delete after confirmation.
                         Select(staffMain, a.ZGuid);
@@ -133,6 +162,221 @@ namespace GarleRo.Tests.Client
                         Assert.DoesNotContain(Rows(staffMain), r => r.ZGuid == a.ZGuid);
                         Assert.Equal(new[] { "确定要删除“" + a.UserName + "”？" }, ui.Messages.ToArray());
                     }
+                }
+                finally
+                {
+                    main.Close();
+                    main.Dispose();
+                }
+            });
+        }
+            /// <summary>Opens the staff list as the administrator and runs the test with it; the window is closed afterwards.</summary>
+        static void WithStaffList(Action<AppMain, CorpStaffManageMain> test)
+        {
+            UiDriver.Run(() =>
+            {
+                AppMain main = Client.Start();
+                try
+                {
+                    ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
+                    test(main, (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]));
+                }
+                finally
+                {
+                    main.Close();
+                    main.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void EditShowsTheRecordsOwnBranchAndStateAndSavesNameStatePermissionAndPassword()
+        {
+            WithStaffList((main, staffMain) =>
+            {
+                Web.AppUserAndAdmin server = Server(main);
+                AppCorpBranchStoreRobj branch = InsertBranch(server);
+                AppCorpStaffManageRobj staff = Insert(server, NewName("e"), 110203002, branch.ZGuid);
+                string renamed = NewName("r");
+                string shownBranch = null;
+                int shownState = 0;
+                UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+                Select(staffMain, staff.ZGuid);
+                using (new UiDriver(form =>
+                {
+                    if (!(form is CorpStaffManageOp)) return;
+                    shownBranch = ((AllCorpBranchStoreRobj)UiDriver.Field<ComboBox>(form, "zmBranchStoreList").SelectedItem).ZGuid;
+                    ComboBox state = UiDriver.Field<ComboBox>(form, "zmUserState");
+                    shownState = ((AppGlbEnumKeyValueRobj)state.SelectedItem).ID.Value;
+                    state.SelectedItem = ((List<AppGlbEnumKeyValueRobj>)state.DataSource).Single(r => r.ID == 110203001);
+                    UiDriver.Field<CheckBox>(form, "zmIsOvrUPassword").Checked = true;
+                    PopedomList(form).SetItemChecked(1, true);
+                    Fill(form, renamed, "np", "np");
+                }))
+                {
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButUserOvr").PerformClick();
+                }
+                Assert.Equal(branch.ZGuid, shownBranch);
+                Assert.Equal(110203002, shownState);
+                AppCorpStaffManageRobj edited = Rows(staffMain).Single(r => r.ZGuid == staff.ZGuid);
+                Assert.Equal(renamed, edited.UserName);
+                Assert.Equal(branch.ShowText, edited.BranchStoreText);
+                Assert.Equal("在职", edited.RecStateText);
+                Assert.Equal(ModuleLaunchAPP.PopedomKeys().ElementAt(1).Value, edited.UPopedomText);
+                Login.Retinfo signIn = SignIn(renamed, "np");
+                Assert.True(signIn.IsRight, signIn.Message);
+            });
+        }
+
+        [Fact]
+        public void MoveNPlacesAndOneAndToTheBottomThenChangeTheBranch()
+        {
+            WithStaffList((main, staffMain) =>
+            {
+                Web.AppUserAndAdmin server = Server(main);
+                AppCorpStaffManageRobj a = Insert(server, NewName("a")), b = Insert(server, NewName("b")), c = Insert(server, NewName("c"));
+                AppCorpBranchStoreRobj branch = InsertBranch(server);
+                UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+                Func<string> lastThree = () => string.Join(",", Rows(staffMain).Skip(Rows(staffMain).Count - 3).Select(r => r.UserName));
+                using (new UiDriver(form =>
+                {
+                    if (form is SortTaxisNumber)
+                    {
+                        UiDriver.Field<TextBox>(form, "zmNumber").Text = "2";
+                        UiDriver.Field<Button>(form, "zmOk").PerformClick();
+                    }
+                    else if (form is CorpStaffManageForBranchStoreOp)
+                    {
+                        ComboBox list = UiDriver.Field<ComboBox>(form, "zmBranchStore");
+                        list.SelectedItem = ((List<AllCorpBranchStoreRobj>)list.DataSource).Single(r => r.ZGuid == branch.ZGuid);
+                        UiDriver.Field<Button>(form, "zmOk").PerformClick();
+                    }
+                }))
+                {
+                    Select(staffMain, c.ZGuid);
+                    UiDriver.Field<ToolStripMenuItem>(staffMain, "zmButSortUpMore").PerformClick();
+                    Assert.Equal(string.Join(",", c.UserName, a.UserName, b.UserName), lastThree());
+                    Select(staffMain, c.ZGuid);
+                    UiDriver.Field<ToolStripMenuItem>(staffMain, "zmButSortDownOne").PerformClick();
+                    Assert.Equal(string.Join(",", a.UserName, c.UserName, b.UserName), lastThree());
+                    Select(staffMain, a.ZGuid);
+                    UiDriver.Field<ToolStripMenuItem>(staffMain, "zmButSortDownBottom").PerformClick();
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+                    Assert.Equal(string.Join(",", c.UserName, b.UserName, a.UserName), lastThree());
+
+                    // J16: the selected staff member moves to another branch.
+                    Select(staffMain, b.ZGuid);
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButBranchStore").PerformClick();
+                    Assert.Equal(branch.ShowText, Rows(staffMain).Single(r => r.ZGuid == b.ZGuid).BranchStoreText);
+                    Assert.Equal("总部", Rows(staffMain).Single(r => r.ZGuid == c.ZGuid).BranchStoreText);
+                }
+            });
+        }
+
+        [Fact]
+        public void SelectorOffersTheActiveStaffAndTheSeeDialogIsReadOnly()
+        {
+            UiDriver.Run(() =>
+            {
+                AppMain main = Client.Start();
+                try
+                {
+                    ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
+                    AppCorpStaffManageRobj active = Insert(Server(main), NewName("s")), left = Insert(Server(main), NewName("l"), 110203002);
+                    Assert.Contains(active.UserName, main.StaffNameArray());
+                    Assert.DoesNotContain(left.UserName, main.StaffNameArray());
+
+                    // The log search's 〉 button opens the selector, which writes the ticked names into the user box.
+                    Form search = app.Open(ModuleLaunchAPP.AdminEntries[1]);
+                    using (new UiDriver(form =>
+                    {
+                        if (!(form is AppCorpStaffSelector)) return;
+                        CheckedListBox list = UiDriver.Field<CheckedListBox>(form, "zmStaffList");
+                        list.SetItemChecked(list.Items.IndexOf("admin"), true);
+                        list.SetItemChecked(list.Items.IndexOf(active.UserName), true);
+                        UiDriver.Field<Button>(form, "zmOk").PerformClick();
+                    }))
+                    {
+                        UiDriver.Field<Button>(search, "zmStaffSelectorA").PerformClick();
+                    }
+                    Assert.Equal("admin," + active.UserName, UiDriver.Field<TextBox>(search, "zmUserName").Text);
+
+                    string title = null;
+                    bool okEnabled = true, nameEnabled = true;
+                    using (Form see = app.AppCorpStaffSeeDialog(active.UserName).AsShowUI)
+                    using (new UiDriver(form =>
+                    {
+                        if (form != see) return;
+                        title = see.Text;
+                        okEnabled = UiDriver.Field<Button>(see, "zmOk").Enabled;
+                        nameEnabled = UiDriver.Field<TextBox>(see, "zmUserName").Enabled;
+                        see.Close();
+                    }))
+                    {
+                        see.ShowDialog(main);
+                    }
+                    Assert.Equal("职员信息及权限 - 查看 [" + active.UserName + "]", title);
+                    Assert.False(okEnabled);
+                    Assert.False(nameEnabled);
+                }
+                finally
+                {
+                    main.Close();
+                    main.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void ADuplicateNameIsRefusedAndTheListStaysAsItWas()
+        {
+            WithStaffList((main, staffMain) =>
+            {
+                List<AppCorpStaffManageRobj> before = Rows(staffMain);
+                using (UiDriver ui = new UiDriver(form =>
+                {
+                    if (!(form is CorpStaffManageOp)) return;
+                    Fill(form, "admin", "p", "p");
+                    UiDriver.Field<Button>(form, "zmEsc").PerformClick();
+                }))
+                {
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButUserIns").PerformClick();
+                    Assert.Equal(new[] { "出错：职员名称已经存在！" }, ui.Messages.ToArray());
+                }
+                UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+                Assert.Equal(before, Rows(staffMain));
+            });
+        }
+
+        [Fact]
+        public void AStaffMemberWhoIsNotAdministratorMayChangeOnlyHisPassword()
+        {
+            string name = null;
+            UiDriver.Run(() =>
+            {
+                AppMain admin = Client.Start();
+                try { name = Insert(Server(admin), NewName("n")).UserName; }
+                finally { admin.Close(); admin.Dispose(); }
+            });
+            UiDriver.Run(() =>
+            {
+                AppMain main = Client.Start(name, "pw");
+                try
+                {
+                    Dictionary<string, bool> enabled = new Dictionary<string, bool>();
+                    using (new UiDriver(form =>
+                    {
+                        if (!(form is CorpStaffManageOp)) return;
+                        foreach (string field in new[] { "zmUserName", "zmBranchStoreList", "zmUserState", "zmIsOvrUPassword", "zmPassword1", "zmPassword2", "zmOk" })
+                            enabled[field] = UiDriver.Field<Control>(form, field).Enabled;
+                        enabled["zmPopedomList"] = PopedomList(form).Enabled;
+                        form.Close();
+                    }))
+                    {
+                        typeof(AppMain).GetMethod("UserOpButton_LinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(main, new object[] { UiDriver.Field<LinkLabel>(main, "zmUserName"), null });
+                    }
+                    Assert.Equal("zmOk,zmPassword1,zmPassword2", string.Join(",", enabled.Where(e => e.Value).Select(e => e.Key).OrderBy(k => k, StringComparer.Ordinal)));
                 }
                 finally
                 {

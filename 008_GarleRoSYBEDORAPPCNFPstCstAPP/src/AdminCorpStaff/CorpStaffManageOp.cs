@@ -287,7 +287,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
         private void zmOk_Click(object sender, EventArgs e)
         {           
             Retinfo r = myFromSave();;
-            if (r.IsRight)
+            if (r.IsRight && r.Message == "")
             {
                 this.DialogResult = DialogResult.OK;
                 return;
