@@ -51,7 +51,20 @@ namespace GarleRo.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            FieldInfo field = null;
+            for (Type type = owner.GetType(); field == null && type != null; type = type.BaseType) field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+            return (T)field.GetValue(owner);
+        }
+
+        /// <summary>Types a path into Mono's open or save file dialog (the form a FileDialog shows) and confirms it.</summary>
+        public static bool ChooseFile(Form form, string path)
+        {
+            if (form.GetType().FullName != "System.Windows.Forms.CommonDialog+DialogForm") return false;
+            FileDialog dialog = Field<CommonDialog>(form, "owner") as FileDialog;
+            if (dialog == null) return false;
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Field<Button>(dialog, "openSaveButton").PerformClick();
+            return true;
         }
 
         static readonly System.Collections.Concurrent.BlockingCollection<Action> UiWork = new System.Collections.Concurrent.BlockingCollection<Action>();

@@ -3,6 +3,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using GarleRo.LIB.DNF.Fenlenix;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP;
+using System.Linq;
+using GarleRo.SYBEDOR.ALL.ABase;
+using GarleRo.SYBEDOR.APP.Dal;
+using Xunit;
+using Web = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
 
 namespace GarleRo.Tests.Client
 {
@@ -35,6 +40,22 @@ namespace GarleRo.Tests.Client
             {
                 return new AppMain();
             }
+        }
+
+        /// <summary>The server proxy as the logged-in program builds it.</summary>
+        public static Web.AppUserAndAdmin Server(AppMain main)
+        {
+            Web.AppUserAndAdmin server = new Web.AppUserAndAdmin();
+            server.Url = main.ModuleList.Last().WebServiceURL(server.GetType());
+            server.UserCredentialsValue = new CredentialsCopy<Web.UserCredentials>().UserCredentialsCopy(main.UserCredentials);
+            return server;
+        }
+
+        public static AppCorpBranchStoreRobj InsertBranch(Web.AppUserAndAdmin server)
+        {
+            AppCorpBranchStoreRobj robj = new AppCorpBranchStoreRobj { ZGuid = ZGuidManage.GetNewZGuid(), ShowText = "分部" + Guid.NewGuid().ToString("N").Substring(0, 4), RecClass = 110402002, RecState = 110401001 };
+            Assert.True(server.CorpBranchStoreRowIns(RobjConverter<AppCorpBranchStoreRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
+            return robj;
         }
     }
 }

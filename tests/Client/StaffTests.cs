@@ -70,27 +70,12 @@ namespace GarleRo.Tests.Client
             });
         }
 
-        static Web.AppUserAndAdmin Server(AppMain main)
-        {
-            Web.AppUserAndAdmin server = new Web.AppUserAndAdmin();
-            server.Url = main.ModuleList.Last().WebServiceURL(server.GetType());
-            server.UserCredentialsValue = new CredentialsCopy<Web.UserCredentials>().UserCredentialsCopy(main.UserCredentials);
-            return server;
-        }
-
         /// <summary>Adds a staff member whose password is "pw", straight through the server.</summary>
         static AppCorpStaffManageRobj Insert(Web.AppUserAndAdmin server, string name, int recState = 110203001, string branch = "2DC1713DEB324245A5C2FAFAC6EF4F7D")
         {
             AppCorpStaffManageRobj robj = new AppCorpStaffManageRobj { ZGuid = ZGuidManage.GetNewZGuid(), UserName = name, BranchStore = branch, RecState = recState,
                 UPassword = new EncryptDecrypt().MD5ComputeHash("GarleRo.SYBEDOR.CorpStaff" + name.ToLower() + "pw").ToUpper() };
             Assert.True(server.CorpStaffManageRowIns(RobjConverter<AppCorpStaffManageRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
-            return robj;
-        }
-
-        static AppCorpBranchStoreRobj InsertBranch(Web.AppUserAndAdmin server)
-        {
-            AppCorpBranchStoreRobj robj = new AppCorpBranchStoreRobj { ZGuid = ZGuidManage.GetNewZGuid(), ShowText = "分部" + Guid.NewGuid().ToString("N").Substring(0, 4), RecClass = 110402002, RecState = 110401001 };
-            Assert.True(server.CorpBranchStoreRowIns(RobjConverter<AppCorpBranchStoreRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
             return robj;
         }
 
@@ -128,7 +113,7 @@ namespace GarleRo.Tests.Client
                 try
                 {
                     ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    Web.AppUserAndAdmin server = Server(main);
+                    Web.AppUserAndAdmin server = Client.Server(main);
                     AppCorpStaffManageRobj a = Insert(server, NewName("a"));
                     AppCorpStaffManageRobj b = Insert(server, NewName("b"));
                     CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
@@ -194,8 +179,8 @@ namespace GarleRo.Tests.Client
         {
             WithStaffList((main, staffMain) =>
             {
-                Web.AppUserAndAdmin server = Server(main);
-                AppCorpBranchStoreRobj branch = InsertBranch(server);
+                Web.AppUserAndAdmin server = Client.Server(main);
+                AppCorpBranchStoreRobj branch = Client.InsertBranch(server);
                 AppCorpStaffManageRobj staff = Insert(server, NewName("e"), 110203002, branch.ZGuid);
                 string renamed = NewName("r");
                 string shownBranch = null;
@@ -233,9 +218,9 @@ namespace GarleRo.Tests.Client
         {
             WithStaffList((main, staffMain) =>
             {
-                Web.AppUserAndAdmin server = Server(main);
+                Web.AppUserAndAdmin server = Client.Server(main);
                 AppCorpStaffManageRobj a = Insert(server, NewName("a")), b = Insert(server, NewName("b")), c = Insert(server, NewName("c"));
-                AppCorpBranchStoreRobj branch = InsertBranch(server);
+                AppCorpBranchStoreRobj branch = Client.InsertBranch(server);
                 UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
                 Func<string> lastThree = () => string.Join(",", Rows(staffMain).Skip(Rows(staffMain).Count - 3).Select(r => r.UserName));
                 using (new UiDriver(form =>
@@ -282,7 +267,7 @@ namespace GarleRo.Tests.Client
                 try
                 {
                     ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    AppCorpStaffManageRobj active = Insert(Server(main), NewName("s")), left = Insert(Server(main), NewName("l"), 110203002);
+                    AppCorpStaffManageRobj active = Insert(Client.Server(main), NewName("s")), left = Insert(Client.Server(main), NewName("l"), 110203002);
                     Assert.Contains(active.UserName, main.StaffNameArray());
                     Assert.DoesNotContain(left.UserName, main.StaffNameArray());
 
@@ -355,7 +340,7 @@ namespace GarleRo.Tests.Client
             UiDriver.Run(() =>
             {
                 AppMain admin = Client.Start();
-                try { name = Insert(Server(admin), NewName("n")).UserName; }
+                try { name = Insert(Client.Server(admin), NewName("n")).UserName; }
                 finally { admin.Close(); admin.Dispose(); }
             });
             UiDriver.Run(() =>
