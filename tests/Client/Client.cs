@@ -57,5 +57,14 @@ namespace GarleRo.Tests.Client
             Assert.True(server.CorpBranchStoreRowIns(RobjConverter<AppCorpBranchStoreRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
             return robj;
         }
+    
+
+        /// <summary>Writes one setting row straight through the server.</summary>
+        public static void WriteSetting(Web.AppUserAndAdmin server, string zguid, string value)
+        {
+            AppGlbSettingDataRobj row = RobjConverter<AppGlbSettingDataRobj>.FormXmlstream(server.GlbSettingDataGetRobj(zguid), SerializerWise.GetWise("NET20"));
+            row.ZValue = value;
+            Assert.True(server.GlbSettingDataRowListOvr(new[] { zguid }, new[] { RobjConverter<AppGlbSettingDataRobj>.ToXmlstream(row, SerializerWise.GetWise("NET20")) }).IsRight);
+        }
     }
 }

@@ -168,7 +168,6 @@ namespace GarleRo.Tests.Client
                         StaffSettingDataManage settings = new StaffSettingDataManage(app);
                         settings.Write("TestKey", value);
                         settings.Save();
-                        UiDriver.PumpUntil(() => new StaffSettingDataManage(app).Read("TestKey") == value);
                         Assert.Equal(value, new StaffSettingDataManage(app).Read("TestKey"));
                     }
                     finally

@@ -52,13 +52,6 @@ namespace GarleRo.Tests.Client
             combo.SelectedItem = ((IEnumerable<AllGlbEnumKeyValueRobj>)combo.DataSource).Single(r => r.ID == id);
         }
 
-        static void WriteSetting(Web.AppUserAndAdmin server, string zguid, string value)
-        {
-            AppGlbSettingDataRobj row = RobjConverter<AppGlbSettingDataRobj>.FormXmlstream(server.GlbSettingDataGetRobj(zguid), SerializerWise.GetWise("NET20"));
-            row.ZValue = value;
-            Assert.True(server.GlbSettingDataRowListOvr(new[] { zguid }, new[] { RobjConverter<AppGlbSettingDataRobj>.ToXmlstream(row, SerializerWise.GetWise("NET20")) }).IsRight);
-        }
-
         [Fact]
         public void BranchesAreCreatedRenamedAndDeletedAndTheSystemBranchIsRefused()
         {
@@ -135,9 +128,9 @@ namespace GarleRo.Tests.Client
                 finally
                 {
                     Web.AppUserAndAdmin server = Client.Server(main);
-                    WriteSetting(server, "2BF410E7F1534FC49DA155FEBDE46A49", "118101021");
-                    WriteSetting(server, "A775CFB5D2CD45FEB740043258555086", "118102001");
-                    WriteSetting(server, "ACCD23D48E5D467A8219ACA069C3D392", "2DC1713DEB324245A5C2FAFAC6EF4F7D");
+                    Client.WriteSetting(server, "2BF410E7F1534FC49DA155FEBDE46A49", "118101021");
+                    Client.WriteSetting(server, "A775CFB5D2CD45FEB740043258555086", "118102001");
+                    Client.WriteSetting(server, "ACCD23D48E5D467A8219ACA069C3D392", "2DC1713DEB324245A5C2FAFAC6EF4F7D");
                 }
             });
         }
@@ -182,7 +175,7 @@ namespace GarleRo.Tests.Client
                 Assert.Equal("zmUpHandInData,zmImportData", Buttons(app));
 
                 // A setting changed after the sign: the warehouse may neither export nor import until a new sign is made.
-                WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
+                Client.WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
                 Pretend(main, DbServerMode.RemoteService, DbServerClass.WareHouse);
                 Assert.Equal("zmCreateSettingSign,zmClearUpSetting,zmClearUpData", Buttons(app));
             });
@@ -194,7 +187,7 @@ namespace GarleRo.Tests.Client
             AsAdministrator((main, app) =>
             {
                 Web.AppUserAndAdmin server = Client.Server(main);
-                WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
+                Client.WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
                 using (UiDriver ui = new UiDriver())
                 {
                     // J20: a new sign, after which the settings count as unchanged.
@@ -207,7 +200,7 @@ namespace GarleRo.Tests.Client
                     Assert.Contains("没有发生改变", UiDriver.Field<Control>(state, "zmMsg").Text);
 
                     // J21: the recorded setting changes are dropped.
-                    WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
+                    Client.WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
                     Assert.False(server.DbServerSettingIsUnchanged());
                     Form settingClearUp = app.Open(Entry("服务器设置整理"));
                     UiDriver.Field<Button>(settingClearUp, "zmClearUpSetting").PerformClick();

@@ -212,7 +212,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain
             Ws.UserCredentialsValue = new GarleRo.SYBEDOR.ALL.ABase.CredentialsCopy<GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials>().UserCredentialsCopy(this.ModuleLaunch.AppMain.UserCredentials);
 
             //写入Web服务
-            Ws.CorpStaffSettingDataSetDataAsync(r_1);
+            Ws.CorpStaffSettingDataSetData(r_1);
         }
 
         #endregion
