@@ -211,8 +211,9 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain
             //用户身份验证
             Ws.UserCredentialsValue = new GarleRo.SYBEDOR.ALL.ABase.CredentialsCopy<GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials>().UserCredentialsCopy(this.ModuleLaunch.AppMain.UserCredentials);
 
-            //写入Web服务
-            Ws.CorpStaffSettingDataSetData(r_1);
+            //写入Web服务（等待写完：程序随后可能立即退出；失败不报告）
+            try { Ws.CorpStaffSettingDataSetData(r_1); }
+            catch { }
         }
 
         #endregion
