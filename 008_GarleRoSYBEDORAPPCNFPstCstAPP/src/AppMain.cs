@@ -1065,12 +1065,16 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                     new CorpStaffManageOp(ModuleLaunchAPP, ExecuteType.Modify, appCorpStaffManageRobj).ShowDialog(this);
                 }//try-end//职员资料维护
             }
+            // Close() first: Application.Exit/Restart under Mono raise FormClosing only, and Form_FormClosed
+            // saves the per-staff settings and signs out.
             if (sender == zmUserLogout)
             {
+                this.Close();
                 Application.Restart();
             }
             else if (sender == zmUserExit)
             {
+                this.Close();
                 Application.Exit();
             }
         }

@@ -66,5 +66,15 @@ namespace GarleRo.Tests.Client
             row.ZValue = value;
             Assert.True(server.GlbSettingDataRowListOvr(new[] { zguid }, new[] { RobjConverter<AppGlbSettingDataRobj>.ToXmlstream(row, SerializerWise.GetWise("NET20")) }).IsRight);
         }
+    
+
+        /// <summary>Adds a staff member whose password is "pw", straight through the server.</summary>
+        public static AppCorpStaffManageRobj InsertStaff(Web.AppUserAndAdmin server, string name, int recState = 110203001, string branch = "2DC1713DEB324245A5C2FAFAC6EF4F7D", string popedom = "")
+        {
+            AppCorpStaffManageRobj robj = new AppCorpStaffManageRobj { ZGuid = ZGuidManage.GetNewZGuid(), UserName = name, BranchStore = branch, RecState = recState, UPopedom = popedom,
+                UPassword = new EncryptDecrypt().MD5ComputeHash("GarleRo.SYBEDOR.CorpStaff" + name.ToLower() + "pw").ToUpper() };
+            Assert.True(server.CorpStaffManageRowIns(RobjConverter<AppCorpStaffManageRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
+            return robj;
+        }
     }
 }

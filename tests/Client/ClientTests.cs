@@ -178,5 +178,40 @@ namespace GarleRo.Tests.Client
                 }
             });
         }
+
+        [Fact]
+        public void ExitKeepsTheSelectedNavigateForTheNextLogin()
+        {
+            const string SelectedNavigateKey = "53655F3BB87C4758993BC05AF1A7D583";
+            string name = "n" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            UiDriver.Run(() =>
+            {
+                AppMain admin = Client.Start();
+                try { Client.InsertStaff(Client.Server(admin), name, popedom: ModuleLaunchAPP.AdminNavigateZGuid); }
+                finally { admin.Close(); admin.Dispose(); }
+
+                AppMain main = Client.Start(name, "pw");
+                Assert.Equal(ModuleLaunchAPP.AdminNavigateZGuid, main.SelectedNavigate.ZGuid);
+                // 【退出】 ends the program (Application.Exit); this window refuses, so the tests go on.
+                using (Form keep = new Form())
+                {
+                    keep.FormClosing += (sender, e) => e.Cancel = e.CloseReason == CloseReason.ApplicationExitCall;
+                    keep.Show();
+                    typeof(AppMain).GetMethod("UserOpButton_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(main, new object[] { UiDriver.Field<LinkLabel>(main, "zmUserExit"), null });
+                    Assert.True(main.IsDisposed);
+                }
+                AppMain again = Client.Start(name, "pw");
+                try
+                {
+                    Assert.Equal(ModuleLaunchAPP.AdminNavigateZGuid, again.GlbClientCfgManage.Read(SelectedNavigateKey));
+                }
+                finally
+                {
+                    again.Close();
+                    again.Dispose();
+                }
+            });
+        }
     }
 }

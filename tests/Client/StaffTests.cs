@@ -70,15 +70,6 @@ namespace GarleRo.Tests.Client
             });
         }
 
-        /// <summary>Adds a staff member whose password is "pw", straight through the server.</summary>
-        static AppCorpStaffManageRobj Insert(Web.AppUserAndAdmin server, string name, int recState = 110203001, string branch = "2DC1713DEB324245A5C2FAFAC6EF4F7D")
-        {
-            AppCorpStaffManageRobj robj = new AppCorpStaffManageRobj { ZGuid = ZGuidManage.GetNewZGuid(), UserName = name, BranchStore = branch, RecState = recState,
-                UPassword = new EncryptDecrypt().MD5ComputeHash("GarleRo.SYBEDOR.CorpStaff" + name.ToLower() + "pw").ToUpper() };
-            Assert.True(server.CorpStaffManageRowIns(RobjConverter<AppCorpStaffManageRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
-            return robj;
-        }
-
         /// <summary>The administration module's own permission tab of the staff dialog.</summary>
         static CheckedListBox PopedomList(Form op)
         {
@@ -114,8 +105,8 @@ namespace GarleRo.Tests.Client
                 {
                     ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
                     Web.AppUserAndAdmin server = Client.Server(main);
-                    AppCorpStaffManageRobj a = Insert(server, NewName("a"));
-                    AppCorpStaffManageRobj b = Insert(server, NewName("b"));
+                    AppCorpStaffManageRobj a = Client.InsertStaff(server, NewName("a"));
+                    AppCorpStaffManageRobj b = Client.InsertStaff(server, NewName("b"));
                     CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
 
@@ -181,7 +172,7 @@ namespace GarleRo.Tests.Client
             {
                 Web.AppUserAndAdmin server = Client.Server(main);
                 AppCorpBranchStoreRobj branch = Client.InsertBranch(server);
-                AppCorpStaffManageRobj staff = Insert(server, NewName("e"), 110203002, branch.ZGuid);
+                AppCorpStaffManageRobj staff = Client.InsertStaff(server, NewName("e"), 110203002, branch.ZGuid);
                 string renamed = NewName("r");
                 string shownBranch = null;
                 int shownState = 0;
@@ -219,7 +210,7 @@ namespace GarleRo.Tests.Client
             WithStaffList((main, staffMain) =>
             {
                 Web.AppUserAndAdmin server = Client.Server(main);
-                AppCorpStaffManageRobj a = Insert(server, NewName("a")), b = Insert(server, NewName("b")), c = Insert(server, NewName("c"));
+                AppCorpStaffManageRobj a = Client.InsertStaff(server, NewName("a")), b = Client.InsertStaff(server, NewName("b")), c = Client.InsertStaff(server, NewName("c"));
                 AppCorpBranchStoreRobj branch = Client.InsertBranch(server);
                 UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
                 Func<string> lastThree = () => string.Join(",", Rows(staffMain).Skip(Rows(staffMain).Count - 3).Select(r => r.UserName));
@@ -267,7 +258,7 @@ namespace GarleRo.Tests.Client
                 try
                 {
                     ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    AppCorpStaffManageRobj active = Insert(Client.Server(main), NewName("s")), left = Insert(Client.Server(main), NewName("l"), 110203002);
+                    AppCorpStaffManageRobj active = Client.InsertStaff(Client.Server(main), NewName("s")), left = Client.InsertStaff(Client.Server(main), NewName("l"), 110203002);
                     Assert.Contains(active.UserName, main.StaffNameArray());
                     Assert.DoesNotContain(left.UserName, main.StaffNameArray());
 
@@ -340,7 +331,7 @@ namespace GarleRo.Tests.Client
             UiDriver.Run(() =>
             {
                 AppMain admin = Client.Start();
-                try { name = Insert(Client.Server(admin), NewName("n")).UserName; }
+                try { name = Client.InsertStaff(Client.Server(admin), NewName("n")).UserName; }
                 finally { admin.Close(); admin.Dispose(); }
             });
             UiDriver.Run(() =>
