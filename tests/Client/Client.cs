@@ -76,5 +76,29 @@ namespace GarleRo.Tests.Client
             Assert.True(server.CorpStaffManageRowIns(RobjConverter<AppCorpStaffManageRobj>.ToXmlstream(robj, SerializerWise.GetWise("NET20"))).IsRight);
             return robj;
         }
+    
+
+        /// <summary>Runs the test on the UI thread with the program started and logged in as the administrator.</summary>
+        public static void AsAdministrator(Action<AppMain, ModuleLaunchAPP> test)
+        {
+            UiDriver.Run(() =>
+            {
+                AppMain main = Client.Start();
+                try
+                {
+                    test(main, (ModuleLaunchAPP)main.ModuleList.Last());
+                }
+                finally
+                {
+                    main.Close();
+                    main.Dispose();
+                }
+            });
+        }
+
+        public static ModuleLaunchAPP.AdminEntry Entry(string showText)
+        {
+            return ModuleLaunchAPP.AdminEntries.Single(e => e.ShowText == showText);
+        }
     }
 }

@@ -18,28 +18,6 @@ namespace GarleRo.Tests.Client
     /// <summary>The database-server administration forms, opened from the administration module against the stand-in.</summary>
     public class DbServerTests
     {
-        static void AsAdministrator(Action<AppMain, ModuleLaunchAPP> test)
-        {
-            UiDriver.Run(() =>
-            {
-                AppMain main = Client.Start();
-                try
-                {
-                    test(main, (ModuleLaunchAPP)main.ModuleList.Last());
-                }
-                finally
-                {
-                    main.Close();
-                    main.Dispose();
-                }
-            });
-        }
-
-        static ModuleLaunchAPP.AdminEntry Entry(string showText)
-        {
-            return ModuleLaunchAPP.AdminEntries.Single(e => e.ShowText == showText);
-        }
-
         /// <summary>Makes the program take the server's mode and level as these (AppMain reads them once and keeps them).</summary>
         static void Pretend(AppMain main, DbServerMode mode, DbServerClass level)
         {
@@ -55,9 +33,9 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void BranchesAreCreatedRenamedAndDeletedAndTheSystemBranchIsRefused()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
-                Form parameters = app.Open(Entry("数据库设置"));
+                Form parameters = app.Open(Client.Entry("数据库设置"));
                 ComboBox branches = UiDriver.Field<ComboBox>(parameters, "zmLinkCorpBranchList");
                 Func<AppCorpBranchStoreRobj> selected = () => (AppCorpBranchStoreRobj)branches.SelectedItem;
                 string name = "店" + Guid.NewGuid().ToString("N").Substring(0, 4), renamed = name + "改";
@@ -98,10 +76,10 @@ namespace GarleRo.Tests.Client
         public void SavingModeLevelAndBranchWritesTheSettingsAndPutsEveryoneOffLine()
         {
             AppCorpBranchStoreRobj branch = null;
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 branch = Client.InsertBranch(Client.Server(main));
-                Form parameters = app.Open(Entry("数据库设置"));
+                Form parameters = app.Open(Client.Entry("数据库设置"));
                 Choose(UiDriver.Field<ComboBox>(parameters, "zmDbServerModeList"), 118101031);
                 Choose(UiDriver.Field<ComboBox>(parameters, "zmDbServerClassList"), 118102002);
                 ComboBox branches = UiDriver.Field<ComboBox>(parameters, "zmLinkCorpBranchList");
@@ -116,7 +94,7 @@ namespace GarleRo.Tests.Client
                 }
                 Assert.ThrowsAny<Exception>(() => before.DbServerMode());
             });
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 try
                 {
@@ -146,7 +124,7 @@ namespace GarleRo.Tests.Client
             List<string> on = new List<string>();
             foreach (string[] form in buttons)
             {
-                using (Form shown = Entry(form[0]).CreateForm(app))
+                using (Form shown = Client.Entry(form[0]).CreateForm(app))
                 {
                     shown.Show();
                     on.AddRange(form.Skip(1).Where(b => UiDriver.Field<Button>(shown, b).Enabled));
@@ -159,7 +137,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void EachModeAndLevelEnablesItsOwnButtons()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 Web.AppUserAndAdmin server = Client.Server(main);
                 Assert.True(server.DbServerCreateHostSettingSign().IsRight);
@@ -184,14 +162,14 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void TheSettingSignIsMadeAndTheRecordedChangesAreCleared()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 Web.AppUserAndAdmin server = Client.Server(main);
                 Client.WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
                 using (UiDriver ui = new UiDriver())
                 {
                     // J20: a new sign, after which the settings count as unchanged.
-                    Form state = app.Open(Entry("服务器设置状况"));
+                    Form state = app.Open(Client.Entry("服务器设置状况"));
                     string oldSign = UiDriver.Field<Control>(state, "zmDbServerSettingSign").Text;
                     Assert.Contains("已经发生改变", UiDriver.Field<Control>(state, "zmMsg").Text);
                     UiDriver.Field<Button>(state, "zmCreateSettingSign").PerformClick();
@@ -202,13 +180,13 @@ namespace GarleRo.Tests.Client
                     // J21: the recorded setting changes are dropped.
                     Client.WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
                     Assert.False(server.DbServerSettingIsUnchanged());
-                    Form settingClearUp = app.Open(Entry("服务器设置整理"));
+                    Form settingClearUp = app.Open(Client.Entry("服务器设置整理"));
                     UiDriver.Field<Button>(settingClearUp, "zmClearUpSetting").PerformClick();
                     Assert.True(server.DbServerSettingIsUnchanged());
 
                     // J22: the recorded data changes are dropped, so an export of the changed data holds none.
                     Assert.True(main.GlbLogManage.InsLog(app, true, new AllGlbLogRobj { LogExplain = "J22" }).IsRight);
-                    Form dataClearUp = app.Open(Entry("服务器数据整理"));
+                    Form dataClearUp = app.Open(Client.Entry("服务器数据整理"));
                     UiDriver.Field<Button>(dataClearUp, "zmClearUpData").PerformClick();
                     Web.Retinfo exported = server.DbServerDataExport((int)SettingOrDataDocumentMotive.Upper, (int)SettingOrDataDocumentMode.Changed);
                     string local = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".IGMAPD");
@@ -224,7 +202,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void AnExportedFileImportedAgainRestoresAChangedRecord()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 Web.AppUserAndAdmin server = Client.Server(main);
                 AppCorpBranchStoreRobj branch = Client.InsertBranch(server);
@@ -232,7 +210,7 @@ namespace GarleRo.Tests.Client
                 string local = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".IGMAPD");
                 using (UiDriver ui = new UiDriver(form => UiDriver.ChooseFile(form, local)))
                 {
-                    Form export = app.Open(Entry("服务器数据导出"));
+                    Form export = app.Open(Client.Entry("服务器数据导出"));
                     UiDriver.Field<RadioButton>(export, "zmModeAll").Checked = true;
                     UiDriver.Field<Button>(export, "zmDownUpdateData").PerformClick();
                     Assert.Contains(branch.ShowText, File.ReadAllText(local));
@@ -240,7 +218,7 @@ namespace GarleRo.Tests.Client
                     branch.ShowText += "改";
                     Assert.True(server.CorpBranchStoreRowOvr(branch.ZGuid, RobjConverter<AppCorpBranchStoreRobj>.ToXmlstream(branch, SerializerWise.GetWise("NET20"))).IsRight);
 
-                    Form import = app.Open(Entry("服务器数据导入"));
+                    Form import = app.Open(Client.Entry("服务器数据导入"));
                     UiDriver.Field<Button>(import, "zmImportData").PerformClick();
                     Assert.Equal(new[] { "成功！", "成功！" }, ui.Messages.ToArray());
                 }
@@ -254,7 +232,7 @@ namespace GarleRo.Tests.Client
         public void TwoServersAreComparedRecordByRecord()
         {
             string second = Environment.GetEnvironmentVariable("SYBEDOR_TEST_SERVER2") ?? "http://127.0.0.1:7791/";
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 AppCorpBranchStoreRobj onlyHere = Client.InsertBranch(Client.Server(main));
                 string result = null;
@@ -277,7 +255,7 @@ namespace GarleRo.Tests.Client
                     }
                 }))
                 {
-                    app.Open(Entry("服务器数据对比"));
+                    app.Open(Client.Entry("服务器数据对比"));
                     Assert.Equal(new[] { "错误：服务器（二） 管理员登陆信息不正确" }, ui.Messages.ToArray());
                 }
                 Assert.Contains("\t\t×\t" + onlyHere.ZGuid + "\t", result);

@@ -19,34 +19,12 @@ namespace GarleRo.Tests.Client
     /// <summary>The title, mirror and log forms of the administration module and the services AppMain offers to modules.</summary>
     public class ServiceTests
     {
-        static void AsAdministrator(Action<AppMain, ModuleLaunchAPP> test)
-        {
-            UiDriver.Run(() =>
-            {
-                AppMain main = Client.Start();
-                try
-                {
-                    test(main, (ModuleLaunchAPP)main.ModuleList.Last());
-                }
-                finally
-                {
-                    main.Close();
-                    main.Dispose();
-                }
-            });
-        }
-
-        static ModuleLaunchAPP.AdminEntry Entry(string showText)
-        {
-            return ModuleLaunchAPP.AdminEntries.Single(e => e.ShowText == showText);
-        }
-
         [Fact]
         public void AnotherTitleIsShownAfterTheNextLogin()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
-                Form titles = app.Open(Entry("软件标题选择"));
+                Form titles = app.Open(Client.Entry("软件标题选择"));
                 ComboBox list = UiDriver.Field<ComboBox>(titles, "zmList");
                 Assert.Equal(110101001, ((AppGlbEnumKeyValueRobj)list.SelectedItem).ID);
                 list.SelectedItem = ((List<AppGlbEnumKeyValueRobj>)list.DataSource).Single(r => r.ID == 110101002);
@@ -54,7 +32,7 @@ namespace GarleRo.Tests.Client
                 UiDriver.Field<Button>(titles, "zmOk").PerformClick();
                 Assert.ThrowsAny<Exception>(() => before.ProductTitle());
             });
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 try
                 {
@@ -76,15 +54,15 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void TheMirrorIsClearedOnlyAfterConfirmation()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 using (UiDriver ui = new UiDriver(form => { if (form is AppdbMirroredClear) UiDriver.Field<Button>(form, "zmEsc").PerformClick(); }))
                 {
-                    Assert.Equal(DialogResult.Cancel, app.Open(Entry("清除服务器数据镜像")).DialogResult);
+                    Assert.Equal(DialogResult.Cancel, app.Open(Client.Entry("清除服务器数据镜像")).DialogResult);
                 }
                 using (UiDriver ui = new UiDriver(form => { if (form is AppdbMirroredClear) UiDriver.Field<Button>(form, "zmOk").PerformClick(); }))
                 {
-                    Assert.Equal(DialogResult.OK, app.Open(Entry("清除服务器数据镜像")).DialogResult);
+                    Assert.Equal(DialogResult.OK, app.Open(Client.Entry("清除服务器数据镜像")).DialogResult);
                     Assert.Empty(ui.Messages);
                 }
                 // The server reads its data again for the next call.
@@ -109,14 +87,14 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void TheLogIsSearchedViewedExportedAndDeleted()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
                 Web.AppUserAndAdmin server = Client.Server(main);
                 Assert.True(InsertLog(server, app, "admin", "甲" + tag, DateTime.Now).IsRight);
                 Assert.True(InsertLog(server, app, "other", "乙" + tag, DateTime.Now).IsRight);
                 Assert.True(InsertLog(server, app, "admin", "丙" + tag, DateTime.Now.AddYears(-1)).IsRight);
-                Form search = app.Open(Entry("日志搜索"));
+                Form search = app.Open(Client.Entry("日志搜索"));
 
                 // J28: this month by default; a single name is "contains", a comma list is "one of".
                 Assert.Equal(new[] { "乙" + tag, "甲" + tag }, Search(search, "", tag).Select(r => r.LogExplain).OrderBy(t => t).ToArray());
@@ -163,7 +141,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void AWorkLogWrittenByAModuleIsFoundAndShown()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
                 Assert.True(InsertLog(Client.Server(main), app, "other", "他人" + tag, DateTime.Now).IsRight);
@@ -193,7 +171,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void ThePickersListTheServersProvincesCitiesAndBanksAndReturnTheChoice()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 IBankServiceProvincialMunicipalDialog place = main.BankServiceProvincialMunicipalDialog("广东", "深圳");
                 List<string> cities = null;
@@ -233,7 +211,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void BlankAndRepeatedProvincesCitiesAndBanksAreDropped()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 Web.AppUserAndAdmin server = Client.Server(main);
                 string places = RobjConverter<AppGlbSettingDataRobj>.FormXmlstream(server.GlbSettingDataGetRobj("955EA57875D16B0A8D1B8FDCB3BBD24D"), SerializerWise.GetWise("NET20")).ZValue;
@@ -258,7 +236,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void ModulesGetTheBranchListsEnumsAndServerSettings()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 IAppServiceModule services = main.AppServiceModule;
                 AppCorpBranchStoreRobj stopped = new AppCorpBranchStoreRobj { ZGuid = ZGuidManage.GetNewZGuid(), ShowText = "停用店", RecClass = 110402002, RecState = 110401002 };
@@ -308,7 +286,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void AFileUploadedAndDownloadedKeepsItsBytes()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 IAppCSHdIoOperate files = main.AppCSHdIoOperate;
                 string local = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -337,7 +315,7 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void AnExistingLocalFileIsHandledAsTheCallerSays()
         {
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 IAppCSHdIoOperate files = main.AppCSHdIoOperate;
                 string local = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -383,7 +361,7 @@ namespace GarleRo.Tests.Client
             GarleRo.Tests.Setup.TestRegistry.Use();
             const string Ndp = @"Software\Microsoft\NET Framework Setup\NDP\v2.0.50727";
             Registry.LocalMachine.DeleteSubKeyTree(Ndp, false);
-            AsAdministrator((main, app) =>
+            Client.AsAdministrator((main, app) =>
             {
                 string patch = Path.Combine(Path.GetTempPath(), "NDP20-KB925488-X86.msp");
                 File.Delete(patch);

@@ -33,40 +33,30 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void NewStaffIsRefusedUntilValidThenListedAndCanLogIn()
         {
-            UiDriver.Run(() =>
+            Client.AsAdministrator((main, app) =>
             {
-                AppMain main = Client.Start();
-                try
+                CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
+                string name = NewName("staff");
+                UiDriver ui = null;
+                using (ui = new UiDriver(form =>
                 {
-                    ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
-                    string name = NewName("staff");
-                    UiDriver ui = null;
-                    using (ui = new UiDriver(form =>
-                    {
-                        if (!(form is CorpStaffManageOp)) return;
-                        Fill(form, "", "p1", "p1");
-                        Fill(form, name, "p1", "p2");
-                        Fill(form, name, "p1", "p1");
-                    }))
-                    {
-                        UiDriver.Field<ToolStripButton>(staffMain, "zmButUserIns").PerformClick();
-                        Assert.Equal(new[] { "出错：名称不能为空！", "出错：密码有错！" }, ui.Messages.ToArray());
-                    }
-                    List<AppCorpStaffManageRobj> rows = Rows(staffMain);
-                    AppCorpStaffManageRobj added = rows.Single(r => r.UserName == name);
-                    Assert.Equal("总部", added.BranchStoreText);
-                    Assert.Equal("在职", added.RecStateText);
-                    Assert.Equal(rows.Count - 1, rows.IndexOf(added));
-                    Login.Retinfo signIn = SignIn(name, "p1");
-                    Assert.True(signIn.IsRight, signIn.Message);
-                    Assert.False(SignIn(name, "p2").IsRight);
-                }
-                finally
+                    if (!(form is CorpStaffManageOp)) return;
+                    Fill(form, "", "p1", "p1");
+                    Fill(form, name, "p1", "p2");
+                    Fill(form, name, "p1", "p1");
+                }))
                 {
-                    main.Close();
-                    main.Dispose();
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButUserIns").PerformClick();
+                    Assert.Equal(new[] { "出错：名称不能为空！", "出错：密码有错！" }, ui.Messages.ToArray());
                 }
+                List<AppCorpStaffManageRobj> rows = Rows(staffMain);
+                AppCorpStaffManageRobj added = rows.Single(r => r.UserName == name);
+                Assert.Equal("总部", added.BranchStoreText);
+                Assert.Equal("在职", added.RecStateText);
+                Assert.Equal(rows.Count - 1, rows.IndexOf(added));
+                Login.Retinfo signIn = SignIn(name, "p1");
+                Assert.True(signIn.IsRight, signIn.Message);
+                Assert.False(SignIn(name, "p2").IsRight);
             });
         }
 
@@ -98,71 +88,48 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void ReorderBatchStateAndDeleteThroughTheStaffForm()
         {
-            UiDriver.Run(() =>
+            Client.AsAdministrator((main, app) =>
             {
-                AppMain main = Client.Start();
-                try
+                Web.AppUserAndAdmin server = Client.Server(main);
+                AppCorpStaffManageRobj a = Client.InsertStaff(server, NewName("a"));
+                AppCorpStaffManageRobj b = Client.InsertStaff(server, NewName("b"));
+                CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
+                UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+
+                using (UiDriver ui = new UiDriver(form =>
                 {
-                    ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    Web.AppUserAndAdmin server = Client.Server(main);
-                    AppCorpStaffManageRobj a = Client.InsertStaff(server, NewName("a"));
-                    AppCorpStaffManageRobj b = Client.InsertStaff(server, NewName("b"));
-                    CorpStaffManageMain staffMain = (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]);
+                    if (!(form is CorpStaffManageForRecStateOp)) return;
+                    ComboBox state = UiDriver.Field<ComboBox>(form, "zmUserState");
+                    state.SelectedItem = ((List<AppGlbEnumKeyValueRobj>)state.DataSource).Single(r => r.ID == 110203002);
+                    UiDriver.Field<Button>(form, "zmOk").PerformClick();
+                }))
+                {
+                    // J15: to the top; the order is the server's, so it survives a reload.
+                    Select(staffMain, b.ZGuid);
+                    UiDriver.Field<ToolStripMenuItem>(staffMain, "zmButSortUpTop").PerformClick();
+                    Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
+                    Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
 
-                    using (UiDriver ui = new UiDriver(form =>
-                    {
-                        if (!(form is CorpStaffManageForRecStateOp)) return;
-                        ComboBox state = UiDriver.Field<ComboBox>(form, "zmUserState");
-                        state.SelectedItem = ((List<AppGlbEnumKeyValueRobj>)state.DataSource).Single(r => r.ID == 110203002);
-                        UiDriver.Field<Button>(form, "zmOk").PerformClick();
-                    }))
-                    {
-                        // J15: to the top; the order is the server's, so it survives a reload.
-                        Select(staffMain, b.ZGuid);
-                        UiDriver.Field<ToolStripMenuItem>(staffMain, "zmButSortUpTop").PerformClick();
-                        Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
-                        UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
-                        Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
+                    // J17: batch state change.
+                    Select(staffMain, a.ZGuid);
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButRecState").PerformClick();
+                    Assert.Equal("离职", Rows(staffMain).Single(r => r.ZGuid == a.ZGuid).RecStateText);
+                    Assert.True(SignIn(b.UserName, "pw").IsRight);
+                    Assert.False(SignIn(a.UserName, "pw").IsRight);
 
-                        // J17: batch state change.
-                        Select(staffMain, a.ZGuid);
-                        UiDriver.Field<ToolStripButton>(staffMain, "zmButRecState").PerformClick();
-                        Assert.Equal("离职", Rows(staffMain).Single(r => r.ZGuid == a.ZGuid).RecStateText);
-                        Assert.True(SignIn(b.UserName, "pw").IsRight);
-                        Assert.False(SignIn(a.UserName, "pw").IsRight);
-
-                        // J14: delete after confirmation.
-                        Select(staffMain, a.ZGuid);
-                        UiDriver.Field<ToolStripButton>(staffMain, "zmButUserDel").PerformClick();
-                        Assert.DoesNotContain(Rows(staffMain), r => r.ZGuid == a.ZGuid);
-                        Assert.Equal(new[] { "确定要删除“" + a.UserName + "”？" }, ui.Messages.ToArray());
-                    }
-                }
-                finally
-                {
-                    main.Close();
-                    main.Dispose();
+                    // J14: delete after confirmation.
+                    Select(staffMain, a.ZGuid);
+                    UiDriver.Field<ToolStripButton>(staffMain, "zmButUserDel").PerformClick();
+                    Assert.DoesNotContain(Rows(staffMain), r => r.ZGuid == a.ZGuid);
+                    Assert.Equal(new[] { "确定要删除“" + a.UserName + "”？" }, ui.Messages.ToArray());
                 }
             });
         }
-            /// <summary>Opens the staff list as the administrator and runs the test with it; the window is closed afterwards.</summary>
+            /// <summary>Opens the staff list as the administrator and runs the test with it.</summary>
         static void WithStaffList(Action<AppMain, CorpStaffManageMain> test)
         {
-            UiDriver.Run(() =>
-            {
-                AppMain main = Client.Start();
-                try
-                {
-                    ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    test(main, (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0]));
-                }
-                finally
-                {
-                    main.Close();
-                    main.Dispose();
-                }
-            });
+            Client.AsAdministrator((main, app) => test(main, (CorpStaffManageMain)app.Open(ModuleLaunchAPP.AdminEntries[0])));
         }
 
         [Fact]
@@ -252,54 +219,44 @@ namespace GarleRo.Tests.Client
         [Fact]
         public void SelectorOffersTheActiveStaffAndTheSeeDialogIsReadOnly()
         {
-            UiDriver.Run(() =>
+            Client.AsAdministrator((main, app) =>
             {
-                AppMain main = Client.Start();
-                try
-                {
-                    ModuleLaunchAPP app = (ModuleLaunchAPP)main.ModuleList.Last();
-                    AppCorpStaffManageRobj active = Client.InsertStaff(Client.Server(main), NewName("s")), left = Client.InsertStaff(Client.Server(main), NewName("l"), 110203002);
-                    Assert.Contains(active.UserName, main.StaffNameArray());
-                    Assert.DoesNotContain(left.UserName, main.StaffNameArray());
+                AppCorpStaffManageRobj active = Client.InsertStaff(Client.Server(main), NewName("s")), left = Client.InsertStaff(Client.Server(main), NewName("l"), 110203002);
+                Assert.Contains(active.UserName, main.StaffNameArray());
+                Assert.DoesNotContain(left.UserName, main.StaffNameArray());
 
-                    // The log search's 〉 button opens the selector, which writes the ticked names into the user box.
-                    Form search = app.Open(ModuleLaunchAPP.AdminEntries[1]);
-                    using (new UiDriver(form =>
-                    {
-                        if (!(form is AppCorpStaffSelector)) return;
-                        CheckedListBox list = UiDriver.Field<CheckedListBox>(form, "zmStaffList");
-                        list.SetItemChecked(list.Items.IndexOf("admin"), true);
-                        list.SetItemChecked(list.Items.IndexOf(active.UserName), true);
-                        UiDriver.Field<Button>(form, "zmOk").PerformClick();
-                    }))
-                    {
-                        UiDriver.Field<Button>(search, "zmStaffSelectorA").PerformClick();
-                    }
-                    Assert.Equal("admin," + active.UserName, UiDriver.Field<TextBox>(search, "zmUserName").Text);
-
-                    string title = null;
-                    bool okEnabled = true, nameEnabled = true;
-                    using (Form see = app.AppCorpStaffSeeDialog(active.UserName).AsShowUI)
-                    using (new UiDriver(form =>
-                    {
-                        if (form != see) return;
-                        title = see.Text;
-                        okEnabled = UiDriver.Field<Button>(see, "zmOk").Enabled;
-                        nameEnabled = UiDriver.Field<TextBox>(see, "zmUserName").Enabled;
-                        see.Close();
-                    }))
-                    {
-                        see.ShowDialog(main);
-                    }
-                    Assert.Equal("职员信息及权限 - 查看 [" + active.UserName + "]", title);
-                    Assert.False(okEnabled);
-                    Assert.False(nameEnabled);
-                }
-                finally
+                // The log search's 〉 button opens the selector, which writes the ticked names into the user box.
+                Form search = app.Open(ModuleLaunchAPP.AdminEntries[1]);
+                using (new UiDriver(form =>
                 {
-                    main.Close();
-                    main.Dispose();
+                    if (!(form is AppCorpStaffSelector)) return;
+                    CheckedListBox list = UiDriver.Field<CheckedListBox>(form, "zmStaffList");
+                    list.SetItemChecked(list.Items.IndexOf("admin"), true);
+                    list.SetItemChecked(list.Items.IndexOf(active.UserName), true);
+                    UiDriver.Field<Button>(form, "zmOk").PerformClick();
+                }))
+                {
+                    UiDriver.Field<Button>(search, "zmStaffSelectorA").PerformClick();
                 }
+                Assert.Equal("admin," + active.UserName, UiDriver.Field<TextBox>(search, "zmUserName").Text);
+
+                string title = null;
+                bool okEnabled = true, nameEnabled = true;
+                using (Form see = app.AppCorpStaffSeeDialog(active.UserName).AsShowUI)
+                using (new UiDriver(form =>
+                {
+                    if (form != see) return;
+                    title = see.Text;
+                    okEnabled = UiDriver.Field<Button>(see, "zmOk").Enabled;
+                    nameEnabled = UiDriver.Field<TextBox>(see, "zmUserName").Enabled;
+                    see.Close();
+                }))
+                {
+                    see.ShowDialog(main);
+                }
+                Assert.Equal("职员信息及权限 - 查看 [" + active.UserName + "]", title);
+                Assert.False(okEnabled);
+                Assert.False(nameEnabled);
             });
         }
 
