@@ -241,7 +241,10 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
 
         public string ModuleExecutingPath() { return Application.StartupPath; }
 
-        private AppUserAndAdmin myWebService(UserCredentials credentials)
+        /// <summary>
+        /// 凭据所指服务器的 AppUserAndAdmin 服务（带凭据）
+        /// </summary>
+        internal AppUserAndAdmin myWebService(UserCredentials credentials)
         {
             AppUserAndAdmin appUserAndAdmin = new AppUserAndAdmin();
             appUserAndAdmin.Url = WebServiceURL(appUserAndAdmin.GetType(), credentials.ServerURI);

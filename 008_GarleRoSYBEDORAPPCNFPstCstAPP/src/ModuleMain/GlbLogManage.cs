@@ -5,7 +5,6 @@ using GarleRo.SYBEDOR.ALL.PST.ABase;
 using GarleRo.SYBEDOR.APP.Dal;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin;
 using Retinfo = GarleRo.SYBEDOR.ALL.ABase.Retinfo;
-using UserCredentials = GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials;
 
 namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain
 {
@@ -30,10 +29,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain
 
         private AppUserAndAdmin myWebService()
         {
-            AppUserAndAdmin appUserAndAdmin = new AppUserAndAdmin();
-            appUserAndAdmin.Url = ModuleLaunch.WebServiceURL(appUserAndAdmin.GetType());
-            appUserAndAdmin.UserCredentialsValue = new CredentialsCopy<UserCredentials>().UserCredentialsCopy(ModuleLaunch.AppMain.UserCredentials);
-            return appUserAndAdmin;
+            return ModuleLaunch.myWebService(ModuleLaunch.AppMain.UserCredentials);
         }
 
         private SerializerWise myWise
