@@ -39,6 +39,11 @@ namespace GarleRo.SYBEDOR.APP.Dal
         public string RecStateText { get; set; }
         public string CdcSign { get; set; }
         public int? Taxis { get; set; }
+
+        public override string ToString()
+        {
+            return UserName;
+        }
     }
 
     /// <summary>
@@ -68,6 +73,11 @@ namespace GarleRo.SYBEDOR.APP.Dal
     {
         public string ZGuid { get; set; }
         public string ZValue { get; set; }
+
+        public override string ToString()
+        {
+            return ZValue;
+        }
     }
 
     /// <summary>

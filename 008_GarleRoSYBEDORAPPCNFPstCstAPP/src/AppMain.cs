@@ -1498,12 +1498,23 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
 
         public void ApplicationRestart()
         {
-            Application.Restart();
+            myCloseThen(Application.Restart);
         }
 
         public void ApplicationExit()
         {
-            Application.Exit();
+            myCloseThen(Application.Exit);
+        }
+
+        /// <summary>
+        /// Under Mono, Application.Restart/Exit raise FormClosing only (Form_FormClosed saves the per-staff settings and
+        /// signs out), and a modal dialog's loop takes their quit: close this window once no dialog holds it, then end.
+        /// </summary>
+        void myCloseThen(MethodInvoker end)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Tick += delegate { if (this.Enabled) { timer.Stop(); this.Close(); end(); } };
+            timer.Start();
         }
 
         /// <summary>

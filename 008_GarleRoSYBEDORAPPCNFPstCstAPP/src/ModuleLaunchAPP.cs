@@ -377,7 +377,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
         {
             AppCorpStaffManageRobj robj = RobjConverter<AppCorpStaffManageRobj>.FormXmlstream(myWebService(_AppMain.UserCredentials).CorpStaffManageGetRobjForUserName(userName),
                 SerializerWise.GetWise(_AppMain.UserCredentials.ClientTechnic));
-            return new CorpStaffManageOp(this, ExecuteType.See, robj);
+            return new CorpStaffManageOp(this, ExecuteType.See, robj ?? new AppCorpStaffManageRobj());
         }
 
         #endregion

@@ -80,8 +80,8 @@ namespace SoapServer
         [OperationContract] public string DatabaseBuild() { _Caller.Require(); return _Settings.DatabaseBuild; }
         [OperationContract] public string ServerServiceBuild() { _Caller.Require(); return _Settings.ServerServiceBuild; }
 
-        /// <summary>How many 5-minute periods the unregistered client may run.</summary>
-        [OperationContract] public int AppClientCloose() { _Caller.Require(); return UnregisteredPeriods; }
+        /// <summary>How many 5-minute periods the unregistered client may run; unregistered whatever the session.</summary>
+        [OperationContract] public int AppClientCloose() { return UnregisteredPeriods; }
 
         [OperationContract]
         public string MachineID_Now()

@@ -35,9 +35,13 @@ namespace SoapServer
             if (session != null) _StaffBySession.TryRemove(session, out staff);
         }
 
-        public void CloseAll()
+        /// <summary>Ends every session but the one given.</summary>
+        public void CloseAllBut(string session)
         {
-            _StaffBySession.Clear();
+            foreach (string other in _StaffBySession.Keys)
+            {
+                if (other != session) Close(other);
+            }
         }
     }
 

@@ -93,12 +93,12 @@ namespace SoapServer
             if (credentials != null) _Sessions.Close(credentials.SessionZGuid);
         }
 
-        /// <summary>Ends every session: all users must log in again.</summary>
+        /// <summary>Ends every session but the caller's: all other users must log in again.</summary>
         [OperationContract]
         public void AllUserOffLine()
         {
             _Caller.Require();
-            _Sessions.CloseAll();
+            _Sessions.CloseAllBut(_Caller.Credentials.SessionZGuid);
         }
     }
 }

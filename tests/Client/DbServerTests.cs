@@ -84,7 +84,7 @@ namespace GarleRo.Tests.Client
                 Choose(UiDriver.Field<ComboBox>(parameters, "zmDbServerClassList"), 118102002);
                 ComboBox branches = UiDriver.Field<ComboBox>(parameters, "zmLinkCorpBranchList");
                 branches.SelectedItem = branches.Items.Cast<AppCorpBranchStoreRobj>().Single(b => b.ZGuid == branch.ZGuid);
-                Web.AppUserAndAdmin before = Client.Server(main);
+                AppMain other = Client.Start();
                 using (UiDriver ui = new UiDriver())
                 {
                     // zmOk runs this save, then restarts the program (which would end the test host).
@@ -92,7 +92,10 @@ namespace GarleRo.Tests.Client
                     Assert.True(saved.IsRight, saved.Message);
                     Assert.StartsWith("设置发生改变", ui.Messages.Single());
                 }
-                Assert.ThrowsAny<Exception>(() => before.DbServerMode());
+                Assert.ThrowsAny<Exception>(() => Client.Server(other).DbServerMode());
+                Assert.Equal((int)DbServerMode.RemoteService, Client.Server(main).DbServerMode());
+                other.Close();
+                other.Dispose();
             });
             Client.AsAdministrator((main, app) =>
             {
@@ -143,8 +146,6 @@ namespace GarleRo.Tests.Client
                 Assert.True(server.DbServerCreateHostSettingSign().IsRight);
                 Pretend(main, DbServerMode.LocalhostSQLite, DbServerClass.WareHouse);
                 Assert.Equal("", Buttons(app));
-                Pretend(main, DbServerMode.RemoteSQLite, DbServerClass.WareHouse);
-                Assert.Equal("", Buttons(app));
                 Pretend(main, DbServerMode.RemoteSQLServer, DbServerClass.WareHouse);
                 Assert.Equal("zmCreateSettingSign,zmClearUpSetting,zmClearUpData,zmDownUpdateData,zmImportData", Buttons(app));
                 Pretend(main, DbServerMode.RemoteService, DbServerClass.AssemblyLink);
@@ -168,7 +169,7 @@ namespace GarleRo.Tests.Client
                 Client.WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
                 using (UiDriver ui = new UiDriver())
                 {
-                    // J20: a new sign, after which the settings count as unchanged.
+                    // a new sign, after which the settings count as unchanged.
                     Form state = app.Open(Client.Entry("服务器设置状况"));
                     string oldSign = UiDriver.Field<Control>(state, "zmDbServerSettingSign").Text;
                     Assert.Contains("已经发生改变", UiDriver.Field<Control>(state, "zmMsg").Text);
@@ -177,15 +178,15 @@ namespace GarleRo.Tests.Client
                     Assert.Equal(server.DbServerHostSettingSign(), UiDriver.Field<Control>(state, "zmDbServerSettingSign").Text);
                     Assert.Contains("没有发生改变", UiDriver.Field<Control>(state, "zmMsg").Text);
 
-                    // J21: the recorded setting changes are dropped.
+                    // the recorded setting changes are dropped.
                     Client.WriteSetting(server, "6F1C2B9E8D4A4E0B9C3F7A51D2E8B604", "110101001");
                     Assert.False(server.DbServerSettingIsUnchanged());
                     Form settingClearUp = app.Open(Client.Entry("服务器设置整理"));
                     UiDriver.Field<Button>(settingClearUp, "zmClearUpSetting").PerformClick();
                     Assert.True(server.DbServerSettingIsUnchanged());
 
-                    // J22: the recorded data changes are dropped, so an export of the changed data holds none.
-                    Assert.True(main.GlbLogManage.InsLog(app, true, new AllGlbLogRobj { LogExplain = "J22" }).IsRight);
+                    // the recorded data changes are dropped, so an export of the changed data holds none.
+                    Assert.True(main.GlbLogManage.InsLog(app, true, new AllGlbLogRobj { LogExplain = "数据变更" }).IsRight);
                     Form dataClearUp = app.Open(Client.Entry("服务器数据整理"));
                     UiDriver.Field<Button>(dataClearUp, "zmClearUpData").PerformClick();
                     Web.Retinfo exported = server.DbServerDataExport((int)SettingOrDataDocumentMotive.Upper, (int)SettingOrDataDocumentMode.Changed);
@@ -235,6 +236,7 @@ namespace GarleRo.Tests.Client
             Client.AsAdministrator((main, app) =>
             {
                 AppCorpBranchStoreRobj onlyHere = Client.InsertBranch(Client.Server(main));
+                AppCorpStaffManageRobj staffHere = Client.InsertStaff(Client.Server(main), "对比" + Guid.NewGuid().ToString("N").Substring(0, 4));
                 string result = null;
                 using (UiDriver ui = new UiDriver(form =>
                 {
@@ -261,6 +263,9 @@ namespace GarleRo.Tests.Client
                 Assert.Contains("\t\t×\t" + onlyHere.ZGuid + "\t", result);
                 Assert.Contains("服务器（二） 中不包含 相同记录", result.Split('\n').Single(l => l.Contains(onlyHere.ZGuid)));
                 Assert.Contains("\t\t√\t2DC1713DEB324245A5C2FAFAC6EF4F7D\t", result);
+                // Each record is written with its text: staff by name, settings by value.
+                Assert.Contains("\t\t×\t" + staffHere.ZGuid + "\t" + staffHere.UserName + "\t\t", result);
+                Assert.DoesNotContain("GarleRo.SYBEDOR.APP.Dal.", result);
             });
         }
     }

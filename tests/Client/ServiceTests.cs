@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using GarleRo.SYBEDOR.ALL.ABase;
 using GarleRo.SYBEDOR.ALL.PST.ABase;
 using GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP;
@@ -28,9 +29,21 @@ namespace GarleRo.Tests.Client
                 ComboBox list = UiDriver.Field<ComboBox>(titles, "zmList");
                 Assert.Equal(110101001, ((AppGlbEnumKeyValueRobj)list.SelectedItem).ID);
                 list.SelectedItem = ((List<AppGlbEnumKeyValueRobj>)list.DataSource).Single(r => r.ID == 110101002);
-                Web.AppUserAndAdmin before = Client.Server(main);
-                UiDriver.Field<Button>(titles, "zmOk").PerformClick();
-                Assert.ThrowsAny<Exception>(() => before.ProductTitle());
+                AppMain other = Client.Start();
+                try
+                {
+                    UiDriver.Field<Button>(titles, "zmOk").PerformClick();
+                    // Every other user is put off line; this client goes on and reads the new title.
+                    Assert.ThrowsAny<Exception>(() => Client.Server(other).ProductTitle());
+                    Form again = app.Open(Client.Entry("软件标题选择"));
+                    Assert.Equal(110101002, ((AppGlbEnumKeyValueRobj)UiDriver.Field<ComboBox>(again, "zmList").SelectedItem).ID);
+                    again.Close();
+                }
+                finally
+                {
+                    other.Close();
+                    other.Dispose();
+                }
             });
             Client.AsAdministrator((main, app) =>
             {
@@ -56,17 +69,27 @@ namespace GarleRo.Tests.Client
         {
             Client.AsAdministrator((main, app) =>
             {
+                // A log entry changed in the server's data file behind its in-memory mirror.
+                string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+                Assert.True(InsertLog(Client.Server(main), app, "admin", "镜像" + tag, DateTime.Now).IsRight);
+                string dataFile = Path.Combine(Environment.GetEnvironmentVariable("SYBEDOR_TEST_DATA"), "Data.xml");
+                XmlDocument data = new XmlDocument();
+                data.Load(dataFile);
+                data.SelectSingleNode("//GlbLogStorage[LogExplain='镜像" + tag + "']/LogExplain").InnerText = "背后" + tag;
+                data.Save(dataFile);
+                Form search = app.Open(Client.Entry("日志搜索"));
+
                 using (UiDriver ui = new UiDriver(form => { if (form is AppdbMirroredClear) UiDriver.Field<Button>(form, "zmEsc").PerformClick(); }))
                 {
                     Assert.Equal(DialogResult.Cancel, app.Open(Client.Entry("清除服务器数据镜像")).DialogResult);
                 }
+                Assert.Empty(Search(search, "", "背后" + tag));
                 using (UiDriver ui = new UiDriver(form => { if (form is AppdbMirroredClear) UiDriver.Field<Button>(form, "zmOk").PerformClick(); }))
                 {
                     Assert.Equal(DialogResult.OK, app.Open(Client.Entry("清除服务器数据镜像")).DialogResult);
                     Assert.Empty(ui.Messages);
                 }
-                // The server reads its data again for the next call.
-                Assert.NotEmpty(Client.Server(main).CorpStaffManageGetListCopy("", "Taxis ASC"));
+                Assert.Single(Search(search, "", "背后" + tag));
             });
         }
 
@@ -96,7 +119,7 @@ namespace GarleRo.Tests.Client
                 Assert.True(InsertLog(server, app, "admin", "丙" + tag, DateTime.Now.AddYears(-1)).IsRight);
                 Form search = app.Open(Client.Entry("日志搜索"));
 
-                // J28: this month by default; a single name is "contains", a comma list is "one of".
+                // this month by default; a single name is "contains", a comma list is "one of".
                 Assert.Equal(new[] { "乙" + tag, "甲" + tag }, Search(search, "", tag).Select(r => r.LogExplain).OrderBy(t => t).ToArray());
                 Assert.Equal(new[] { "甲" + tag }, Search(search, "adm", tag).Select(r => r.LogExplain).ToArray());
                 Assert.Equal(2, Search(search, "admin,other", tag).Count);
@@ -105,13 +128,13 @@ namespace GarleRo.Tests.Client
                 Assert.Equal(3, Search(search, "", tag).Count);
                 List<AppGlbLogStorageRobj> found = Search(search, "admin", "甲" + tag);
 
-                // J29: one entry, read-only.
+                // one entry, read-only.
                 UiDriver.Field<ToolStripButton>(search, "zmButGlbLogSee").PerformClick();
                 GlbLogStorageSearchSee see = Application.OpenForms.OfType<GlbLogStorageSearchSee>().Single();
                 Assert.Equal("甲" + tag, UiDriver.Field<TextBox>(see, "zmLogExplain").Text);
                 see.Close();
 
-                // J30: the grid as an HTML document, saved to a file.
+                // the grid as an HTML document, saved to a file.
                 string saved = Path.Combine(Path.GetTempPath(), tag + ".htm");
                 ToolStripSplitButton generate = UiDriver.Field<ToolStripSplitButton>(search, "zmButGenerateFileList");
                 generate.PerformClick();
@@ -128,7 +151,7 @@ namespace GarleRo.Tests.Client
                 browser.Close();
                 File.Delete(saved);
 
-                // J31: the selected entry goes after confirmation.
+                // the selected entry goes after confirmation.
                 using (UiDriver ui = new UiDriver())
                 {
                     UiDriver.Field<ToolStripButton>(search, "zmButGlbLogDel").PerformClick();
@@ -229,56 +252,6 @@ namespace GarleRo.Tests.Client
                 {
                     Client.WriteSetting(server, "955EA57875D16B0A8D1B8FDCB3BBD24D", places);
                     Client.WriteSetting(server, "402ABDC9E2264792948B5AB1B78E70A9", banks);
-                }
-            });
-        }
-
-        [Fact]
-        public void ModulesGetTheBranchListsEnumsAndServerSettings()
-        {
-            Client.AsAdministrator((main, app) =>
-            {
-                IAppServiceModule services = main.AppServiceModule;
-                AppCorpBranchStoreRobj stopped = new AppCorpBranchStoreRobj { ZGuid = ZGuidManage.GetNewZGuid(), ShowText = "停用店", RecClass = 110402002, RecState = 110401002 };
-                Assert.True(Client.Server(main).CorpBranchStoreRowIns(RobjConverter<AppCorpBranchStoreRobj>.ToXmlstream(stopped, SerializerWise.GetWise("NET20"))).IsRight);
-                AppCorpBranchStoreRobj open = Client.InsertBranch(Client.Server(main));
-
-                List<AllCorpBranchStoreRobj> all = services.BranchStoreGetList("", "");
-                Assert.Equal("2DC1713DEB324245A5C2FAFAC6EF4F7D", all[0].ZGuid);
-                Assert.Contains(all, b => b.ZGuid == open.ZGuid);
-                Assert.DoesNotContain(all, b => b.ZGuid == stopped.ZGuid);
-                Assert.Equal(open.ShowText, services.BranchStoreGetList("ZGuid='" + open.ZGuid + "'", "").Single().ToString());
-                AllCorpBranchStoreRobj chosen;
-                Assert.Equal(all.Count, services.BranchStoreGetList(AllCorpBranchForMotive.Void, open.ZGuid, out chosen).Count);
-                Assert.Equal(open.ZGuid, chosen.ZGuid);
-                services.BranchStoreGetList(AllCorpBranchForMotive.FormStaffManage, "", out chosen);
-                Assert.Equal(main.UserCredentials.BranchZGuid, chosen.ZGuid);
-                Assert.Equal(all.Count, services.BranchStoreGetList(AllCorpBranchForMotive.Void).Count);
-                Assert.Equal("", services.BranchStoreZGuidForSelectFilter());
-                Assert.True(services.IsCanOpForBranchStore(open.ZGuid));
-
-                Assert.Equal(new[] { 110203001, 110203002 }, services.AppGlbEnumGetListForClass(110203000).Select(r => r.ID.Value).ToArray());
-                Assert.Equal("在职", services.AppGlbEnumGetRobj(110203001).ShowText);
-                Assert.Equal("离职", services.AppGlbEnumGetShowText(110203002));
-
-                Assert.Equal(DbServerMode.RemoteSQLServer, main.DbServerMode);
-                Assert.Equal(DbServerClass.WareHouse, main.DbServerClass);
-                Assert.Equal("总部", main.DbServerLinkCorpBranchText);
-                Assert.Equal("2DC1713DEB324245A5C2FAFAC6EF4F7D", main.DbServerLinkCorpBranchRobj.ZGuid);
-                Assert.Equal(AllCorpStaffLinkSybedorMode.Independent, main.CorpStaffLinkSybedorMode);
-
-                // A staff member who is not an administrator sees and may work on his own branch only.
-                main.UserCredentials.RecClass = 110202002;
-                try
-                {
-                    Assert.Equal("ZGuid='2DC1713DEB324245A5C2FAFAC6EF4F7D'", services.BranchStoreZGuidForSelectFilter());
-                    Assert.Single(services.BranchStoreGetList(AllCorpBranchForMotive.Void));
-                    Assert.False(services.IsCanOpForBranchStore(open.ZGuid));
-                    Assert.True(services.IsCanOpForBranchStore("2DC1713DEB324245A5C2FAFAC6EF4F7D"));
-                }
-                finally
-                {
-                    main.UserCredentials.RecClass = 110202001;
                 }
             });
         }

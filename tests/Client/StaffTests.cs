@@ -104,21 +104,21 @@ namespace GarleRo.Tests.Client
                     UiDriver.Field<Button>(form, "zmOk").PerformClick();
                 }))
                 {
-                    // J15: to the top; the order is the server's, so it survives a reload.
+                    // to the top; the order is the server's, so it survives a reload.
                     Select(staffMain, b.ZGuid);
                     UiDriver.Field<ToolStripMenuItem>(staffMain, "zmButSortUpTop").PerformClick();
                     Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
                     Assert.Equal(b.ZGuid, Rows(staffMain)[0].ZGuid);
 
-                    // J17: batch state change.
+                    // batch state change.
                     Select(staffMain, a.ZGuid);
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButRecState").PerformClick();
                     Assert.Equal("离职", Rows(staffMain).Single(r => r.ZGuid == a.ZGuid).RecStateText);
                     Assert.True(SignIn(b.UserName, "pw").IsRight);
                     Assert.False(SignIn(a.UserName, "pw").IsRight);
 
-                    // J14: delete after confirmation.
+                    // delete after confirmation.
                     Select(staffMain, a.ZGuid);
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButUserDel").PerformClick();
                     Assert.DoesNotContain(Rows(staffMain), r => r.ZGuid == a.ZGuid);
@@ -207,7 +207,7 @@ namespace GarleRo.Tests.Client
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButRenewalData").PerformClick();
                     Assert.Equal(string.Join(",", c.UserName, b.UserName, a.UserName), lastThree());
 
-                    // J16: the selected staff member moves to another branch.
+                    // the selected staff member moves to another branch.
                     Select(staffMain, b.ZGuid);
                     UiDriver.Field<ToolStripButton>(staffMain, "zmButBranchStore").PerformClick();
                     Assert.Equal(branch.ShowText, Rows(staffMain).Single(r => r.ZGuid == b.ZGuid).BranchStoreText);
@@ -239,6 +239,29 @@ namespace GarleRo.Tests.Client
                     UiDriver.Field<Button>(search, "zmStaffSelectorA").PerformClick();
                 }
                 Assert.Equal("admin," + active.UserName, UiDriver.Field<TextBox>(search, "zmUserName").Text);
+
+                // In single mode a second tick takes the place of the first.
+                using (Form single = app.AppCorpStaffSelectorDialog(FormSelectorMode.Single, false).AsShowUI)
+                using (new UiDriver(form =>
+                {
+                    if (form != single) return;
+                    CheckedListBox list = UiDriver.Field<CheckedListBox>(form, "zmStaffList");
+                    list.SetItemChecked(list.Items.IndexOf("admin"), true);
+                    list.SetItemChecked(list.Items.IndexOf(active.UserName), true);
+                    UiDriver.Field<Button>(form, "zmOk").PerformClick();
+                }))
+                {
+                    single.ShowDialog(main);
+                    Assert.Equal(active.UserName, ((IAppCorpStaffSelectorDialog)single).SelectedStaffArr);
+                }
+
+                // A name the server does not know is refused by the see dialog itself.
+                using (Form unknown = app.AppCorpStaffSeeDialog(NewName("u")).AsShowUI)
+                using (UiDriver ui = new UiDriver())
+                {
+                    Assert.Equal(DialogResult.Cancel, unknown.ShowDialog(main));
+                    Assert.Equal(new[] { "错误：客户信息无效！" }, ui.Messages.ToArray());
+                }
 
                 string title = null;
                 bool okEnabled = true, nameEnabled = true;

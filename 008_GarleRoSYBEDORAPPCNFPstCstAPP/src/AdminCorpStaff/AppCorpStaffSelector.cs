@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using GarleRo.SYBEDOR.ALL.ABase;
 using GarleRo.SYBEDOR.ALL.PST.ABase;
@@ -45,7 +46,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
         {
             if (FormSelectorMode == FormSelectorMode.Single && e.NewValue == CheckState.Checked)
             {
-                foreach (int index in zmStaffList.CheckedIndices)
+                foreach (int index in zmStaffList.CheckedIndices.Cast<int>().ToArray())
                 {
                     if (index != e.Index) zmStaffList.SetItemChecked(index, false);
                 }
@@ -93,13 +94,13 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
             this.zmOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.zmOk.Location = new Point(116, 282);
             this.zmOk.Name = "zmOk";
-            this.zmOk.Size = new Size(75, 23);
+            this.zmOk.Size = new Size(75, 25);
             this.zmOk.Text = "确定";
             this.zmOk.Click += new EventHandler(this.zmOk_Click);
             this.zmEsc.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.zmEsc.Location = new Point(197, 282);
             this.zmEsc.Name = "zmEsc";
-            this.zmEsc.Size = new Size(75, 23);
+            this.zmEsc.Size = new Size(75, 25);
             this.zmEsc.Text = "取消";
             this.zmEsc.Click += new EventHandler(this.zmEsc_Click);
             this.CancelButton = this.zmEsc;

@@ -154,13 +154,13 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
             this.zmOk.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.zmOk.Location = new Point(120, 275);
             this.zmOk.Name = "zmOk";
-            this.zmOk.Size = new Size(75, 23);
+            this.zmOk.Size = new Size(75, 25);
             this.zmOk.Text = "确定";
             this.zmOk.Click += new EventHandler(this.zmOk_Click);
             this.zmEsc.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.zmEsc.Location = new Point(247, 275);
             this.zmEsc.Name = "zmEsc";
-            this.zmEsc.Size = new Size(75, 23);
+            this.zmEsc.Size = new Size(75, 25);
             this.zmEsc.Text = "取消";
             this.zmEsc.Click += new EventHandler(this.zmEsc_Click);
             this.ClientSize = new Size(442, 316);

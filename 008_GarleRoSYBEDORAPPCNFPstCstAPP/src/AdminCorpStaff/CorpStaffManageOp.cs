@@ -600,7 +600,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
                     if (otobj.ZGuid == ModuleLaunch.AppMain.UserCredentials.UserZGuid)
                     {
                         MessageBox.Show(this, "当前用户信息已经改变，需要重新登陆！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        Application.Restart();
+                        ModuleLaunch.AppMain.ApplicationRestart();
                     }
                     _FormRobj = RobjConverter<AppCorpStaffManageRobj>.FormXmlstream(userAdmin.CorpStaffManageGetRobj(_FormRobj.ZGuid), SerializerWise.GetWise(ModuleLaunch.AppMain.UserCredentials.ClientTechnic));
                 }

@@ -98,13 +98,13 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             this.zmOk = new Button();
             this.zmOk.Location = new Point(269, 205);
             this.zmOk.Name = "zmOk";
-            this.zmOk.Size = new Size(75, 23);
+            this.zmOk.Size = new Size(75, 25);
             this.zmOk.Text = "开始对比";
             this.zmOk.Click += new EventHandler(this.zmOk_Click);
             this.zmEsc = new Button();
             this.zmEsc.Location = new Point(350, 205);
             this.zmEsc.Name = "zmEsc";
-            this.zmEsc.Size = new Size(75, 23);
+            this.zmEsc.Size = new Size(75, 25);
             this.zmEsc.Text = "取消";
             this.zmEsc.Click += new EventHandler(this.zmEsc_Click);
             this.Controls.Add(this.zmOk);

@@ -77,7 +77,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminOther
             this.zmEsc.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.zmEsc.Location = new Point(390, 288);
             this.zmEsc.Name = "zmEsc";
-            this.zmEsc.Size = new Size(75, 23);
+            this.zmEsc.Size = new Size(75, 25);
             this.zmEsc.Text = "关闭";
             this.zmEsc.Click += new EventHandler(this.zmEsc_Click);
             this.Controls.Add(this.zmEsc);
