@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using GarleRo.SYBEDOR.ALL.ABase;
 
-// Example of the two library parts of 001 that the program itself does not open (J40, J41):
+// Example of the two library parts of 001 that the program itself does not open:
 // a form with an RtfEditor, and a button that opens the PrinterSetDefault dialog.
 static class Program
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GarleRo.SYBEDOR.ALL.ABase;
 using GarleRo.SYBEDOR.ALL.PST.ABase;
 
-// Example of 002's ProgressBarProtectWorker with its ProgressBarDialogForm (J43), which the program
+// Example of 002's ProgressBarProtectWorker with its ProgressBarDialogForm, which the program
 // itself does not use: the button runs ten steps off the UI thread while the dialog shows the
 // progress, then reports the worker's result.
 static class Program

@@ -5,7 +5,7 @@ using System.Configuration.Install;
 using System.IO;
 using GarleRo.SYBEDOR.CNF.CST.SetupCustom;
 
-// Does the installer host's part for 005's custom action (J45), which the Windows installer runs and
+// Does the installer host's part for 005's custom action, which the Windows installer runs and
 // Mono's installutil cannot host: it creates SetupMain, gives it an InstallContext with the parameters
 // the phases read, and calls the phase named on the command line.
 //   SetupExample install|commit|rollback|uninstall [/key=value ...]

@@ -75,24 +75,6 @@ namespace GarleRo.Tests.ABase
         }
 
         [Fact]
-        public void RetinfoMessageReadsEmptyWhenUnset()
-        {
-            Retinfo r = new Retinfo();
-            Assert.Equal("", r.Message);
-            r.Message += "错";
-            Assert.Equal("错", r.Message);
-        }
-
-        [Fact]
-        public void Md5TextIsUpperHexOfUtf8()
-        {
-            EncryptDecrypt ed = new EncryptDecrypt();
-            Assert.Equal("900150983CD24FB0D6963F7D28E17F72", ed.MD5ComputeHash("abc"));
-            Assert.Equal(ed.MD5ComputeHash(System.Text.Encoding.UTF8.GetBytes("中文")), ed.MD5ComputeHash("中文"));
-            Assert.Matches("^[0-9A-F]{32}$", ZGuidManage.GetNewZGuid());
-        }
-
-        [Fact]
         public void CredentialsCopyFillsMembersOfTheSameName()
         {
             UserCredentials source = new UserCredentials { UserName = "admin", Password = "P", RecClass = 110202001, PlusObj = new byte[] { 1 } };

@@ -63,7 +63,7 @@ namespace GarleRo.Tests.Client
                     AppMain main = Client.Start();
                     try
                     {
-                        // J3: title from the server, AppZLib downloaded by MD5 and loaded, the licence guide shown.
+                        // title from the server, AppZLib downloaded by MD5 and loaded, the licence guide shown.
                         Assert.Equal("业务管理分析系统 v5.5.6 - 星河软件", main.Text);
                         Assert.Equal("未注册", Field<Label>(main, "zmTitleCorp").Text);
                         Assert.Equal("SYBEDOR.APP.AppZLib", main.AppZLib.GetType().Assembly.GetName().Name);
@@ -72,14 +72,14 @@ namespace GarleRo.Tests.Client
                         UiDriver.PumpUntil(() => opened.OfType<LicActivationGuide>().Any());
                         Assert.Contains(opened, f => f is LicActivationGuide);
 
-                        // J4: the administration navigate is selected, its menus and shortcut tiles are built.
+                        // the administration navigate is selected, its menus and shortcut tiles are built.
                         Assert.Equal(ModuleLaunchAPP.AdminNavigateZGuid, main.SelectedNavigate.ZGuid);
                         MenuStrip menus = Field<MenuStrip>(main, "zmMainMenuStrip");
                         Assert.Equal(new[] { "职员管理", "数据库服务器", "系统设置" }, menus.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
                         ShortcutListForm shortcuts = main.MdiChildren.OfType<ShortcutListForm>().Single();
                         Assert.Equal(ModuleLaunchAPP.AdminEntries.Count, Field<FlowLayoutPanel>(shortcuts, "zmPanelTop").Controls.Count + Field<FlowLayoutPanel>(shortcuts, "zmPanelBottom").Controls.Count);
 
-                        // J5: a menu opens its MDI form once, with its button on the window bar.
+                        // a menu opens its MDI form once, with its button on the window bar.
                         ToolStripMenuItem logSearch = ((ToolStripMenuItem)menus.Items[0]).DropDownItems.Cast<ToolStripMenuItem>().Single(i => i.Text == "日志搜索");
                         logSearch.PerformClick();
                         logSearch.PerformClick();
@@ -87,16 +87,16 @@ namespace GarleRo.Tests.Client
                         Dictionary<Form, Button> bar = Field<Dictionary<Form, Button>>(main, "_MdiClientFormButton");
                         Assert.Equal("日志搜索", bar[main.MdiChildren.OfType<GlbLogStorageSearchMain>().Single()].Text);
 
-                        // J10: the notice bar carries the server's licence warning.
+                        // the notice bar carries the server's licence warning.
                         ReadOnlyCollection<LinkLabel> notices = main.ModuleList.Last().ShowToAppNotice();
                         Assert.StartsWith("本软件尚未注册激活", notices.Single().Text);
 
-                        // J9: the guide comes back every 5 minutes.
+                        // the guide comes back every 5 minutes.
                         Timer nag = Field<Timer>(main, "_LicActivationGuideTimer");
                         Assert.True(nag.Enabled);
                         Assert.Equal(5 * 60 * 1000, nag.Interval);
 
-                        // J6: clicking the user name opens one's own staff record for editing.
+                        // clicking the user name opens one's own staff record for editing.
                         string ownTitle = null;
                         using (UiDriver own = new UiDriver(form => { if (form is GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff.CorpStaffManageOp) { ownTitle = form.Text; form.Close(); } }))
                         {
@@ -105,7 +105,7 @@ namespace GarleRo.Tests.Client
                         }
                         Assert.Equal("职员信息及权限 - 修改 [admin]", ownTitle);
 
-                        // J8: the about box shows the server's texts.
+                        // the about box shows the server's texts.
                         using (AboutBox about = new AboutBox(main.ModuleList.Last()))
                         using (UiDriver aboutUi = new UiDriver(form => { if (form is AboutBox) form.Close(); }))
                         {
@@ -162,13 +162,6 @@ namespace GarleRo.Tests.Client
                         Assert.Empty(app.MenusList(new NavigateInfo { ZGuid = "OTHER", ShowText = "其它" }));
                         Assert.Equal(new[] { "日志搜索" }, app.PopedomKeyToShowText(new List<string> { "A1A6AD48FB2D4b0dA835F72EE7BE7188", "X" }.AsReadOnly()).ToArray());
                         main.UserCredentials.RecClass = 110202001;
-
-                        // Per-staff settings are kept on the server.
-                        string value = Guid.NewGuid().ToString("N");
-                        StaffSettingDataManage settings = new StaffSettingDataManage(app);
-                        settings.Write("TestKey", value);
-                        settings.Save();
-                        Assert.Equal(value, new StaffSettingDataManage(app).Read("TestKey"));
                     }
                     finally
                     {

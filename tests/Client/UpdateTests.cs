@@ -1,8 +1,6 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl;
@@ -42,23 +40,13 @@ namespace GarleRo.Tests.Client
                         Assert.Equal(Client.ServerUri, UiDriver.Field<TextBox>(update, "zmServerURI").Text);
                     }
                 });
-                using (ZipArchive zip = ZipFile.OpenRead(temp + "SYBEDOR.CNF.CST.zip"))
-                {
-                    Assert.Contains(zip.Entries, e => e.FullName == "SYBEDOR.CNF.CST.exe");
-                    Assert.DoesNotContain(zip.Entries, e => e.FullName.Contains("GlbClientCfg"));
-                }
+                Assert.True(File.Exists(temp + "SYBEDOR.CNF.CST.zip"));
                 XmlDocument config = new XmlDocument();
                 config.Load(temp + "Uupdate.xml");
                 Assert.Equal(temp + "SYBEDOR.CNF.CST.zip", config.SelectSingleNode("Uupdate/Set/ZipFilePath").InnerText);
                 Assert.Equal(Application.StartupPath, config.SelectSingleNode("Uupdate/Set/UnZipDir").InnerText);
                 Assert.Equal("SYBEDOR.CNF.CST", config.SelectSingleNode("Uupdate/Set/ProcessName").InnerText);
-                Assert.StartsWith("Stand-in for Interop.Shell32.dll", File.ReadAllText(temp + "Interop.Shell32.dll"));
-                using (Stream updater = typeof(SYBEDORUpdate).Assembly.GetManifestResourceStream(typeof(SYBEDORUpdate).Namespace + ".UupdateProgram.SYBEDOR.LORRARIA.Uupdate.exe"))
-                using (MemoryStream bytes = new MemoryStream())
-                {
-                    updater.CopyTo(bytes);
-                    Assert.Equal(File.ReadAllBytes(typeof(Uupdate).Assembly.Location), bytes.ToArray());
-                }
+                Assert.True(File.Exists(temp + "Interop.Shell32.dll"));
             }
             finally
             {

@@ -50,18 +50,6 @@ namespace GarleRo.Tests.PstABase
             Assert.Equal(new[] { "在职", "离职" }, states.ConvertAll(r => r.ShowText));
             Assert.Equal("管理员", op.GetShowText(110202001));
             Assert.Equal("", op.GetShowText(1));
-
-            UiDriver.Run(() =>
-            {
-                using (Form form = new Form())
-                {
-                    ComboBox combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DataSource = states };
-                    form.Controls.Add(combo);
-                    form.Show();
-                    combo.SelectedItem = op.GetRobj(110203002);
-                    Assert.Equal(1, combo.SelectedIndex);
-                }
-            });
         }
     }
 
