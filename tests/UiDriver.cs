@@ -8,7 +8,9 @@ namespace GarleRo.Tests
     /// <summary>
     /// Plays the user while a test runs modal forms: a timer on the UI thread answers every message
     /// box (recording its text) and hands every other newly opened form to the test's handler, which
-    /// runs after the tick (BeginInvoke), so that it may itself open modal boxes.
+    /// runs after the tick (BeginInvoke), so that it may itself open modal boxes. A form counts as opened
+    /// once its Load and Shown handlers have returned (Mono's Form.shown_raised), as a person sees it: a
+    /// Load handler that pumps messages (Application.DoEvents) would otherwise run the tick mid-way.
     /// </summary>
     public sealed class UiDriver : IDisposable
     {
@@ -29,7 +31,7 @@ namespace GarleRo.Tests
         {
             foreach (Form form in new List<Form>(EachOpenForm()))
             {
-                if (!form.Visible || !form.IsHandleCreated || _Seen.Contains(form)) continue;
+                if (!form.Visible || !form.IsHandleCreated || !Field<bool>(form, "shown_raised") || _Seen.Contains(form)) continue;
                 _Seen.Add(form);
                 if (form.GetType().Name == "MessageBoxForm")
                 {
