@@ -46,7 +46,7 @@ namespace GarleRo.Tests
             }
         }
 
-        static IEnumerable<Form> EachOpenForm()
+        public static IEnumerable<Form> EachOpenForm()
         {
             foreach (Form form in Application.OpenForms) yield return form;
         }

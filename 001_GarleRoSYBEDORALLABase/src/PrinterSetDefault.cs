@@ -100,7 +100,9 @@ namespace GarleRo.SYBEDOR.ALL.ABase
                 // An already-default printer skips the WMI call and still counts as success.
                 if (!po.Default)
                 {
-                    po.ManagementObject.InvokeMethod("SetDefaultPrinter", null);
+                    // The method answers 0 on success and a Win32 error code otherwise.
+                    uint result = Convert.ToUInt32(po.ManagementObject.InvokeMethod("SetDefaultPrinter", null));
+                    if (result != 0) throw new System.ComponentModel.Win32Exception((int)result);
                 }
                 r.IsRight = true;
             }

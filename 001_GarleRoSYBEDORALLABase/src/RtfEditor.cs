@@ -227,7 +227,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
         try {
           if(zmRtfLibrary.SelectionFont != null) {
             var f = zmRtfLibrary.SelectionFont;
-            var ff = new FontFamily(zmButFontName.SelectedItem.ToString());
+            var ff = new FontFamily(zmButFontName.Text);
             zmRtfLibrary.SelectionFont = new Font(ff, f.Size, f.Style);
           }
         } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }

@@ -172,7 +172,7 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
             _ProcessForm = new ProgressBarDialogForm();
             // ShowDialog blocks this UI message until the dialog closes, which is why it is queued
             // with BeginInvoke rather than called directly.
-            _ProcessForm.ShowDialog(this._ParentForm);
+            using (ProgressBarDialogForm shown = _ProcessForm) shown.ShowDialog(this._ParentForm);
             Application.DoEvents();
         }
 
@@ -191,7 +191,10 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
             // DoWork run on the dialog's thread.
             DoWorkEventArgs e = new DoWorkEventArgs(_ProcessForm, _ProcessForm);
 
-            OnDoWork(e);
+            // A failing handler ends the run like any other: the dialog closes and the completed
+            // event carries the error.
+            try { OnDoWork(e); }
+            catch (Exception exception) { e.Retinfo = new Retinfo { Message = exception.Message }; e.CloseForm(); }
 
             PerformRunWorkerCompleted(e.Retinfo, e.ReturnObj);
 

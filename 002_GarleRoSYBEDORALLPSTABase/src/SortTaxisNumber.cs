@@ -159,9 +159,9 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
 		{
 			try
 			{
-				// ToUInt32 throws on empty, non-numeric or negative text, and all of these land in
-				// the catch. The check below then only has zero left to reject.
-				uint i = System.Convert.ToUInt32(this.zmNumber.Text.Trim());
+				// ToInt32 throws on empty, non-numeric or too large text (ExeNumber reads an int), and
+				// all of these land in the catch. The check below rejects zero and negative numbers.
+				int i = System.Convert.ToInt32(this.zmNumber.Text.Trim());
 				if(i<=0)throw new Exception("无效的整数值");
 				// Writes the parsed number back, so " 007" becomes "7" and ExeNumber reads the
 				// validated text.

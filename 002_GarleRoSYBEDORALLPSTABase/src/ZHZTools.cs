@@ -331,7 +331,7 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
 			// reference, so two modules holding separate lists with the same files are unequal.
 			return ((varL.ZGuid == varR.ZGuid) && (
 				(varL.ShowText == varR.ShowText)) &&
-				(varL.FileNameList == varR.FileNameList) &&
+				(varL._FileNameList == varR._FileNameList) &&
 				(varL.LaunchClassName == varR.LaunchClassName)
 				);
 		}
@@ -364,7 +364,7 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
 				}
 				return ((this.ZGuid == other.ZGuid) && (
 							(this.ShowText == other.ShowText)) &&
-							(this.FileNameList == other.FileNameList) &&
+							(this._FileNameList == other._FileNameList) &&
 							(this.LaunchClassName == other.LaunchClassName)
 							);
 			}
@@ -386,7 +386,7 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
 			}
 			return ((this.ZGuid == p.ZGuid) && (
 				(this.ShowText == p.ShowText)) &&
-				(this.FileNameList == p.FileNameList) &&
+				(this._FileNameList == p._FileNameList) &&
 				(this.LaunchClassName == p.LaunchClassName)
 				);
 		}
@@ -400,7 +400,7 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
 			// ShortName and LaunchFileName are left out here as well.
 			return ZGuid.GetHashCode() ^ 
 				   ShowText.GetHashCode() ^
-				   FileNameList.GetHashCode() ^
+				   (_FileNameList == null ? 0 : _FileNameList.GetHashCode()) ^
 				   LaunchClassName.GetHashCode()
 				   ;
 		}

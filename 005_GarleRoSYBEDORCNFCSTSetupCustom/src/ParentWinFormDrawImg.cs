@@ -97,6 +97,7 @@ namespace GarleRo.SYBEDOR.CNF.CST.SetupCustom
       Graphics g = Graphics.FromHdc(dcHandle);
 
       g.FillRectangle(SystemBrushes.Control,myWorkRectangle);
+      g.Dispose();
     }
 
     /// <summary>
@@ -142,7 +143,8 @@ namespace GarleRo.SYBEDOR.CNF.CST.SetupCustom
 
       // The outline is drawn at full width after the fill, so the empty part of the bar stays
       // visible.
-      g.DrawRectangle(new Pen(Color.Black, 1F), r);
+      using (Pen pen = new Pen(Color.Black, 1F)) g.DrawRectangle(pen, r);
+      g.Dispose();
 
     }
   }

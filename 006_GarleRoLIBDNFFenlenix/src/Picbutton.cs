@@ -832,6 +832,7 @@ namespace GarleRo.LIB.DNF.Fenlenix
 				// The marker is rebuilt from scratch on every call, so at most one PictureBox is
 				// ever attached. Clearing Checked leaves none.
 				this.Controls.Remove(myPictureBox);
+				myPictureBox.Dispose();
 				myPictureBox=null;
 			}
 
@@ -868,6 +869,8 @@ namespace GarleRo.LIB.DNF.Fenlenix
 					ForeColor=myForeColorCheckedTrue;
 				}						
 			}
+			// A disabled button keeps its disabled look.
+			if (Enabled==false) myTabButtonEnabledChanged();
 
 		}
 		#endregion

@@ -111,5 +111,30 @@ namespace GarleRo.Tests.ABase
                 }
             });
         }
+
+        [Fact]
+        public void FontNameTypedIntoItsBoxFormatsTheSelection()
+        {
+            UiDriver.Run(() =>
+            {
+                using (Form form = new Form())
+                using (UiDriver ui = new UiDriver())
+                {
+                    RtfEditor editor = new RtfEditor { Dock = DockStyle.Fill };
+                    form.Controls.Add(editor);
+                    form.Show();
+                    Application.DoEvents();
+                    editor.RtfLibrary.SelectedText = "hello";
+                    editor.RtfLibrary.Select(0, 5);
+                    ToolStripComboBox fontName = UiDriver.Field<ToolStripComboBox>(editor, "zmButFontName");
+                    string typed = FontFamily.GenericMonospace.Name;
+                    fontName.SelectedIndex = -1;
+                    UiDriver.Field<TextBox>(fontName.ComboBox, "textbox_ctrl").Text = typed;
+                    Assert.Null(fontName.SelectedItem);
+                    Assert.Empty(ui.Messages);
+                    Assert.Equal(typed, editor.RtfLibrary.SelectionFont.FontFamily.Name);
+                }
+            });
+        }
     }
 }

@@ -92,6 +92,30 @@ namespace GarleRo.Tests.PstABase
                 Assert.Equal("完成", completed.Message);
             });
         }
+
+        [Fact]
+        public void FailingWorkClosesTheDialogAndCompletesWithItsError()
+        {
+            UiDriver.Run(() =>
+            {
+                Retinfo completed = new Retinfo { IsRight = true };
+                bool done = false;
+                using (Form parent = new Form())
+                {
+                    ProgressBarProtectWorker worker = new ProgressBarProtectWorker();
+                    worker.DoWork += (s, e) => { throw new InvalidOperationException("导出失败"); };
+                    worker.RunWorkerCompleted += (s, e) => { completed = e.Retinfo; done = true; };
+                    parent.Shown += (s, e) => worker.RunWorkerAsync(parent);
+                    parent.Show();
+                    UiDriver.PumpUntil(() => done);
+                    UiDriver.PumpUntil(() => !new List<Form>(UiDriver.EachOpenForm()).Exists(f => f is ProgressBarDialogForm));
+                    Assert.DoesNotContain(new List<Form>(UiDriver.EachOpenForm()), f => f is ProgressBarDialogForm);
+                }
+                Assert.True(done);
+                Assert.False(completed.IsRight);
+                Assert.Equal("导出失败", completed.Message);
+            });
+        }
     }
 
     public class SortTaxisNumberTests
