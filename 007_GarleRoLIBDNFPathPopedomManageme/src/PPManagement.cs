@@ -51,8 +51,9 @@ namespace GarleRo.LIB.DNF.PathPopedomManagement
             ManagementPath managePath = new ManagementPath();
             managePath.Server = ".";
             managePath.NamespacePath = @"root\cimv2";
-            // The path is placed inside single quotes in the WMI object path.
-            managePath.RelativePath = "Win32_LogicalFileSecuritySetting.Path='" + filePath + "'";
+            // The path is placed inside single quotes in the WMI object path, its backslashes and
+            // single quotes escaped.
+            managePath.RelativePath = "Win32_LogicalFileSecuritySetting.Path='" + myObjectPathString(filePath) + "'";
             ManagementObject getObject = new ManagementObject(managePath);
             //读取文件描述符
             ManagementBaseObject outParams = getObject.InvokeMethod("GetSecurityDescriptor", null, null);
@@ -84,7 +85,7 @@ namespace GarleRo.LIB.DNF.PathPopedomManagement
             // cbSid and cbDomainNameSize are passed by reference, so LookupAccountName can read
             // and update them as buffer sizes; eUse receives the account type.
             int cbSid = 100;
-            byte[] sid = new byte[28];
+            byte[] sid = new byte[cbSid];
             StringBuilder strDomainName = new StringBuilder(255);
             int cbDomainNameSize = 255;
             int eUse = 255;
@@ -92,14 +93,15 @@ namespace GarleRo.LIB.DNF.PathPopedomManagement
             bool blSidLookupSucceded = LookupAccountName(null, userName, sid, ref cbSid, strDomainName, ref cbDomainNameSize, ref eUse);
             if (!blSidLookupSucceded)
             {
-                // If the account cannot be resolved, the method returns without changing anything
-                // and without reporting it.
-                return;
+                // If the account cannot be resolved, nothing is changed and the caller is told.
+                throw new Exception("获取用户SID失败");
             }
+            // cbSid now holds the account's SID length.
+            Array.Resize(ref sid, cbSid);
 
             myManagePath.Server = ".";
             myManagePath.NamespacePath = @"root\cimv2";
-            myManagePath.RelativePath = "Win32_LogicalFileSecuritySetting.Path='" + path + "'";
+            myManagePath.RelativePath = "Win32_LogicalFileSecuritySetting.Path='" + myObjectPathString(path) + "'";
             ManagementObject getObject = new ManagementObject(myManagePath);
 
             //读取文件描述符
@@ -122,7 +124,7 @@ namespace GarleRo.LIB.DNF.PathPopedomManagement
                 trustee.Properties["Domain"].Value = strDomainName.ToString();//域信息
                 trustee.Properties["Name"].Value = userName;//用户名信息
                 trustee.Properties["SID"].Value = sid;//SID结构信息
-                trustee.Properties["SidLength"].Value = 28;//SID结构长度
+                trustee.Properties["SidLength"].Value = cbSid;//SID结构长度
                 newDACL.Properties["Trustee"].Value = trustee;
                 //这里将AccessMask设置为2032127 完全控制
                 newDACL.Properties["AccessMask"].Value = 2032127;
@@ -149,50 +151,60 @@ namespace GarleRo.LIB.DNF.PathPopedomManagement
                 inParams["Descriptor"] = thisDesc;
                 if (childSuccession)
                 {
-                    // The same parameter object goes to every file and folder below, so each
-                    // receives this path's full descriptor and not its own list plus the new
-                    // entry.
-                    myForeachPath(path, inParams);
+                    // This path gets this descriptor; every file and folder below gets its own
+                    // access list plus the new entry.
+                    myForeachPath(path, inParams, userName);
                 }
                 else
                 {
-                    mySetSecurityDescriptor(path, inParams);
+                    if (!mySetSecurityDescriptor(path, inParams)) throw new Exception("设置文件描述符失败");
                 }
             }
         }
 
-        private void myForeachPath(string path, ManagementBaseObject inProperties)
+        private void myForeachPath(string path, ManagementBaseObject inProperties, string userName)
         {
             // The folder itself is set first, then its files, then each subfolder recursively; a
             // plain file path gets only its own descriptor.
-            mySetSecurityDescriptor(path, inProperties);
+            if (!mySetSecurityDescriptor(path, inProperties)) throw new Exception("设置文件描述符失败");
             if (Directory.Exists(path))
             {
                 string[] files = Directory.GetFiles(path);
                 for (int i = 0; i < files.Length; i++)
                 {
-                    mySetSecurityDescriptor(files[i], inProperties);
+                    SetupPathPopedom(files[i], userName, false);
                 }
                 string[] dirs = Directory.GetDirectories(path);
                 for (int i = 0; i < dirs.Length; i++)
                 {
-                    myForeachPath(dirs[i], inProperties);
+                    SetupPathPopedom(dirs[i], userName, true);
                 }
             }
         }
 
-        private void mySetSecurityDescriptor(string path, ManagementBaseObject inProperties)
+        /// <summary>
+        /// Writes the descriptor; false when the write failed.
+        /// </summary>
+        private bool mySetSecurityDescriptor(string path, ManagementBaseObject inProperties)
         {
             try
             {
                 // RelativePath is rewritten on the shared field for every call, and Server and
                 // NamespacePath are set in SetupPathPopedom, so this class should not run two
                 // permission changes at once.
-                myManagePath.RelativePath = "Win32_LogicalFileSecuritySetting.Path='" + path + "'";
+                myManagePath.RelativePath = "Win32_LogicalFileSecuritySetting.Path='" + myObjectPathString(path) + "'";
                 ManagementObject getObject = new ManagementObject(myManagePath);
-                getObject.InvokeMethod("SetSecurityDescriptor", inProperties, null);
+                // The write needs the privileges on the object that makes it.
+                getObject.Scope.Options.EnablePrivileges = true;
+                return (uint)getObject.InvokeMethod("SetSecurityDescriptor", inProperties, null).Properties["ReturnValue"].Value == 0;
             }
-            catch { }
+            catch { return false; }
+        }
+
+        // A string inside single quotes in a WMI object path, with its backslashes and quotes escaped.
+        private static string myObjectPathString(string path)
+        {
+            return (path ?? "").Replace("\\", "\\\\").Replace("'", "\\'");
         }
         #endregion
     }
