@@ -162,16 +162,9 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
             else if (Action == "rollback")
             {
-                // An empty previousversionsinstalled discards the history, as with a plain
-                // removal; any other value keeps it so the rollback can read earlier steps.
-                if (previousversionsinstalled == "")
-                {
-                    if (File.Exists(_ActionDocFilePath))
-                    {
-                        File.Delete(_ActionDocFilePath);
-                    }
-                }
-                else
+                // The history holds the steps of the install being rolled back, so it is kept
+                // whatever previousversionsinstalled says; an upgrade also notes what it read.
+                if (previousversionsinstalled != "")
                 {
                     var f = _ActionDocRead();
                     _PublicFunction.SetAppParameters("ZMSC_ActionDocRead", "升级安装_" + f.ToString() + Action + "_" + productcode + "_" + upgradingproductcode);

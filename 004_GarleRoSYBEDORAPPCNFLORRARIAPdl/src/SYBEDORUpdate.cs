@@ -40,7 +40,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 MessageBox.Show(this, "“服务器”不能为空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (zmServerURI.Text.ToUpper().IndexOf("HTTP://") != 0)
+            if (zmServerURI.Text.ToUpper().IndexOf("HTTP://") != 0 && zmServerURI.Text.ToUpper().IndexOf("HTTPS://") != 0)
             {
                 zmServerURI.Text = "http://" + zmServerURI.Text;
             }
@@ -168,9 +168,16 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                         message += "找不到文件，在资源里边！";
                     }
 
-                    if (!File.Exists(TempPath))
+                    if (!File.Exists(TempPath + "SYBEDOR.LORRARIA.Uupdate.exe"))
                     {
                         message += "找不到文件，没有创建成功！";
+                    }
+                    if (message != "")
+                    {
+                        MessageBox.Show(this, message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        zmProgress.Style = ProgressBarStyle.Blocks;
+                        zmButUpdate.Enabled = true;
+                        return;
                     }
                 }
                 else
@@ -220,6 +227,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             {
                 MessageBox.Show(this, "下载安装文件出错！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 zmProgress.Style = ProgressBarStyle.Blocks;
+                zmButUpdate.Enabled = true;
             }
 
         }

@@ -56,6 +56,28 @@ namespace GarleRo.Tests.Client
         }
 
         [Fact]
+        public void AnHttpsServerKeepsItsScheme()
+        {
+            UiDriver.Run(() =>
+            {
+                string https = Client.ServerUri.Replace("http://", "https://");
+                using (SYBEDORUpdate update = new SYBEDORUpdate())
+                using (UiDriver ui = new UiDriver(form =>
+                {
+                    if (form != update) return;
+                    UiDriver.Field<TextBox>(update, "zmServerURI").Text = https.TrimEnd('/');
+                    UiDriver.Field<Button>(update, "zmButUpdate").PerformClick();
+                    update.Close();
+                }))
+                {
+                    update.ShowDialog();
+                    Assert.Equal(https, UiDriver.Field<TextBox>(update, "zmServerURI").Text);
+                    Assert.Equal(new[] { "下载安装文件出错！" }, ui.Messages);
+                }
+            });
+        }
+
+        [Fact]
         public void TheUpdaterUnpacksOverTheClientsFiles()
         {
             string folder = Path.Combine(Path.GetTempPath(), "unzip-" + Guid.NewGuid().ToString("N"));

@@ -82,8 +82,10 @@ namespace GarleRo.Tests.Setup
             Assert.False(File.Exists(Path.Combine(menu, "维护更新.lnk")));
         }
 
-        [Fact]
-        public void UpgradeRollbackRestoresBackedUpValuesAndRemovesCreatedOnes()
+        [Theory]
+        [InlineData("{00000000-0000-0000-0000-000000000001}")]
+        [InlineData("")]
+        public void RollbackRestoresBackedUpValuesAndRemovesCreatedOnes(string previousVersions)
         {
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(ProductKey))
             {
@@ -92,7 +94,7 @@ namespace GarleRo.Tests.Setup
             RecordInstall();
             Assert.Equal("5.5.6", Value("InstallVersion"));
 
-            new SetupMain { Context = Context("rollback", "{00000000-0000-0000-0000-000000000001}") }.Rollback(new Hashtable());
+            new SetupMain { Context = Context("rollback", previousVersions) }.Rollback(new Hashtable());
 
             Assert.Equal("5.0.0", Value("InstallVersion"));
             Assert.Null(Value("InstallPath"));
