@@ -93,6 +93,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
         /// <param name="e"></param>
         private void zmButOK_Click(object sender, EventArgs e)
         {
+            // The boxes are read-only while a login runs: one login at a time.
+            if (zmServerURI.ReadOnly) return;
             zmServerURI.Text = zmServerURI.Text.Trim();
             zmUserName.Text = zmUserName.Text.Trim();
             zmPassword.Text = zmPassword.Text.Trim();
@@ -106,7 +108,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                 MessageBox.Show(this, "“用户”不能为空！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (zmServerURI.Text.ToUpper().IndexOf("HTTP://") != 0)
+            if (zmServerURI.Text.ToUpper().IndexOf("HTTP://") != 0 && zmServerURI.Text.ToUpper().IndexOf("HTTPS://") != 0)
             {
                 zmServerURI.Text = "http://" + zmServerURI.Text;
             }
@@ -116,14 +118,16 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
             }
             string MyErrMessage = "";
             string MyClientBuildValid = "";
+            // The worker reads the typed values, not the controls, which belong to this thread.
+            string MyServerURI = zmServerURI.Text, MyUserName = zmUserName.Text, MyPassword = zmPassword.Text;
             System.ComponentModel.BackgroundWorker BWClientCnf = new System.ComponentModel.BackgroundWorker();
             BWClientCnf.DoWork += new System.ComponentModel.DoWorkEventHandler((senderB, eB) =>//BWClientCnf.DoWork()
             {
                 WebUserLoginManage.UserCredentials MyUserCredentials = new WebUserLoginManage.UserCredentials();
                 MyUserCredentials.ClientTechnic = "NET20";
-                MyUserCredentials.ServerURI = zmServerURI.Text;
-                MyUserCredentials.UserName = zmUserName.Text;
-                MyUserCredentials.Password = new EncryptDecrypt().MD5ComputeHash("GarleRo.SYBEDOR.CorpStaff" + zmUserName.Text.ToLower() + zmPassword.Text).ToUpper();
+                MyUserCredentials.ServerURI = MyServerURI;
+                MyUserCredentials.UserName = MyUserName;
+                MyUserCredentials.Password = new EncryptDecrypt().MD5ComputeHash("GarleRo.SYBEDOR.CorpStaff" + MyUserName.ToLower() + MyPassword).ToUpper();
                 WebUserLoginManage.UserLoginManage MyUserLoginManage = new WebUserLoginManage.UserLoginManage();
                 MyUserLoginManage.Url = MyUserCredentials.ServerURI + "WebService/UserLoginManage.asmx";
                 try

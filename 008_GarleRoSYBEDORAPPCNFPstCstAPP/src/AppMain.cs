@@ -560,7 +560,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                 ModuleInfo key;
                 while (_ModulesDict.Count > 0) //作用——清空模块
                 {
-                    key = _ModulesDict.Keys.GetEnumerator().Current;
+                    key = System.Linq.Enumerable.First(_ModulesDict.Keys);
                     IModuleLaunch moduleLaunch = _ModulesDict[key];
                     _ModulesDict.Remove(key);
                 }
@@ -570,7 +570,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                 Picbutton itemButton;
                 while (_NavigatesDict.Count > 0)  //作用——清空导航
                 {
-                    navigate = _NavigatesDict.Keys.GetEnumerator().Current;
+                    navigate = System.Linq.Enumerable.First(_NavigatesDict.Keys);
                     itemButton = _NavigatesDict[navigate];
                     if (itemButton != null)
                     {
@@ -654,7 +654,10 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                     }
                     catch (Exception exception)
                     {
+                        // Without the layout nothing can be built: end as a failed download does.
                         MessageBox.Show("错误：" + exception.Message);
+                        Close();
+                        return;
                     }
 
                     this.myInterfaceClear();  //清空建构过的界面
@@ -911,7 +914,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                     }
 
 
-                    dbBackupCstZGuid = this.GlbClientCfgManage.Read(GlbClientCfgKey.SelectedNavigate);
+                    if (this.GlbClientCfgManage != null) dbBackupCstZGuid = this.GlbClientCfgManage.Read(GlbClientCfgKey.SelectedNavigate);
                     NavigateInfo? selectedNavigate = null;
                     if (!string.IsNullOrEmpty(dbBackupCstZGuid))
                     {
@@ -1146,7 +1149,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
             this.zmToolTip.ShowAlways = true;
 
             // 为组件设置ToolTip.
-            this.zmToolTip.SetToolTip(this.zmProductLogo, this._ControlToolTip[this.zmProductLogo]);
+            // The text is there once the start-up has set it.
+            if (this._ControlToolTip.ContainsKey(this.zmProductLogo)) this.zmToolTip.SetToolTip(this.zmProductLogo, this._ControlToolTip[this.zmProductLogo]);
         }
 
         private Dictionary<object, string> _ControlToolTip = new Dictionary<object, string>();

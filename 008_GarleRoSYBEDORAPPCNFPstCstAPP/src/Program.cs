@@ -18,9 +18,9 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
             {
                 Application.Run(new AppMain());
             }
-            catch
+            catch (Exception exception)
             {
-
+                MessageBox.Show("错误：" + exception.Message);
             }
         }
     }

@@ -46,7 +46,10 @@ namespace GarleRo.Tests.Client
                     Button ok = UiDriver.Field<Button>(form, "zmOk");
                     if (text.Text == "")
                     {
+                        ComboBox state = UiDriver.Field<ComboBox>(form, "zmRecState");
+                        state.SelectedIndex = -1;
                         ok.PerformClick();
+                        state.SelectedIndex = 0;
                         text.Text = name;
                     }
                     else
@@ -66,7 +69,7 @@ namespace GarleRo.Tests.Client
                     branches.SelectedItem = branches.Items.Cast<AppCorpBranchStoreRobj>().Single(b => b.ShowText == "总部");
                     UiDriver.Field<Button>(parameters, "zmCorpBranchOvr").PerformClick();
                     UiDriver.Field<Button>(parameters, "zmCorpBranchDel").PerformClick();
-                    Assert.Equal(new[] { "出错：枚举文本 不能为空！", "确定要删除“" + renamed + "”？", "系统必须，不可修改！", "确定要删除“总部”？", "系统必须的分部不能删除！" }, ui.Messages.ToArray());
+                    Assert.Equal(new[] { "出错：枚举文本 不能为空！状态错误！", "确定要删除“" + renamed + "”？", "系统必须，不可修改！", "确定要删除“总部”？", "系统必须的分部不能删除！" }, ui.Messages.ToArray());
                     Assert.Contains(branches.Items.Cast<AppCorpBranchStoreRobj>(), b => b.ShowText == "总部");
                 }
             });
@@ -196,6 +199,37 @@ namespace GarleRo.Tests.Client
                     File.Delete(local);
                     main.AppCSHdIoOperate.ServiceFileDelete(exported.PlusStr);
                     Assert.Equal(3, ui.Messages.Count(m => m == "成功！"));
+                }
+            });
+        }
+
+        [Fact]
+        public void AnUnreachableServerLeavesEachFormUsableAndIsReported()
+        {
+            Client.AsAdministrator((main, app) =>
+            {
+                Form state = app.Open(Client.Entry("服务器设置状况"));
+                Form settingClearUp = app.Open(Client.Entry("服务器设置整理"));
+                Form dataClearUp = app.Open(Client.Entry("服务器数据整理"));
+                Form titles = app.Open(Client.Entry("软件标题选择"));
+                string server = main.UserCredentials.ServerURI;
+                main.UserCredentials.ServerURI = "http://127.0.0.1:1/";
+                try
+                {
+                    using (UiDriver ui = new UiDriver())
+                    {
+                        foreach (Tuple<Form, string> button in new[] { Tuple.Create(state, "zmCreateSettingSign"), Tuple.Create(settingClearUp, "zmClearUpSetting"), Tuple.Create(dataClearUp, "zmClearUpData") })
+                        {
+                            Assert.ThrowsAny<System.Net.WebException>(() => UiDriver.Field<Button>(button.Item1, button.Item2).PerformClick());
+                            Assert.True(button.Item1.Enabled);
+                        }
+                        UiDriver.Field<Button>(titles, "zmOk").PerformClick();
+                        Assert.StartsWith("出错：", ui.Messages.Last());
+                    }
+                }
+                finally
+                {
+                    main.UserCredentials.ServerURI = server;
                 }
             });
         }

@@ -121,7 +121,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminBranchStore
 
             robj.ShowText = zmShowText.Text;
 
-            robj.RecState = ((AppGlbEnumKeyValueRobj)zmRecState.SelectedItem).ID;
+            if (zmRecState.SelectedItem is AppGlbEnumKeyValueRobj) robj.RecState = ((AppGlbEnumKeyValueRobj)zmRecState.SelectedItem).ID;
 
             robj.RecClass = ((AppGlbEnumKeyValueRobj)zmRecClass.SelectedItem).ID;
 

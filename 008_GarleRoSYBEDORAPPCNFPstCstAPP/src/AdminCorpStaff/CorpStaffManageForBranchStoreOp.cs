@@ -88,7 +88,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
             }
             else
             {
-                this.zmCorpStaffList.Text = corpStaffList.Remove(0, 1);
+                this.zmCorpStaffList.Text = corpStaffList.Remove(0, Environment.NewLine.Length);
             }
 
 
@@ -178,7 +178,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
                     }
                     catch (Exception ex)
                     {
-                        ri.Message = ex.Message == "" ? "未知错误！" : ex.Message;
+                        ri.Message += ex.Message == "" ? "未知错误！" : ex.Message;
                     }
                 }
                 // Success only when no staff added a message.

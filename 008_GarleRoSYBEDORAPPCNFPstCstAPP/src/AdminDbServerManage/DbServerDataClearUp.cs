@@ -150,9 +150,9 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             webAppUserAndAdmin.UserCredentialsValue = new CredentialsCopy<GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.UserCredentials>().UserCredentialsCopy(this.ModuleLaunch.AppMain.UserCredentials);
 
             GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.Retinfo myRetinfo;
-            myRetinfo = webAppUserAndAdmin.DbServerDataClearUp();
-
-            this.Enabled = true;
+            // The form comes back even when the call throws.
+            try { myRetinfo = webAppUserAndAdmin.DbServerDataClearUp(); }
+            finally { this.Enabled = true; }
             if (myRetinfo.IsRight)
             {
                 MessageBox.Show(this, "成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

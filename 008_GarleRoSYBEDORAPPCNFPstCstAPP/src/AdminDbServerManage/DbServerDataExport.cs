@@ -267,11 +267,11 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
 
             
             // On success, PlusStr holds the server-side file URI that is downloaded below.
-            var tLogicReturn = tAppUserAdmin.DbServerDataExport((int)motive,
-                                                                (int)mode);
-
-
-            this.Enabled = true;
+            // The form comes back even when the call throws.
+            GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin.Retinfo tLogicReturn;
+            try { tLogicReturn = tAppUserAdmin.DbServerDataExport((int)motive,
+                                                                (int)mode); }
+            finally { this.Enabled = true; }
 
             if (tLogicReturn.IsRight)
             {

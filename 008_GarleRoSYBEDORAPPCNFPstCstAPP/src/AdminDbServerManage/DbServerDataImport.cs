@@ -162,7 +162,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             dlg.DefaultExt = "IGMAPD";
             dlg.DereferenceLinks = true;
             dlg.Filter = "IGM数据 (*.IGMAPD)|*.IGMAPD";
-            dlg.Multiselect = true;
+            dlg.Multiselect = false;
             dlg.ReadOnlyChecked = false;
             dlg.ShowReadOnly = false;
             dlg.ShowHelp = false;
@@ -193,20 +193,25 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 tmpOperationOp.Url = this.ModuleLaunch.WebServiceURL(tmpOperationOp.GetType());
                 tmpOperationOp.UserCredentialsValue = new CredentialsCopy<UserCredentials>().UserCredentialsCopy(this.ModuleLaunch.AppMain.UserCredentials);
 
-                WebAppUserAndAdmin.Retinfo tmpInfo2 = tmpOperationOp.DbServerDataImport(tmpUri);
-
-                if (tmpInfo2.IsRight)
+                try
                 {
-                    MessageBox.Show(this,"成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                }
-                else
-                {
-                    MessageBox.Show(this, "出错：" + tmpInfo2.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                    WebAppUserAndAdmin.Retinfo tmpInfo2 = tmpOperationOp.DbServerDataImport(tmpUri);
 
-                // The uploaded file is deleted whether the import succeeded or failed.
-                this.ModuleLaunch.AppMain.AppCSHdIoOperate.ServiceFileDelete(tmpUri);
-                this.Enabled = true;
+                    if (tmpInfo2.IsRight)
+                    {
+                        MessageBox.Show(this,"成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else
+                    {
+                        MessageBox.Show(this, "出错：" + tmpInfo2.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+                finally
+                {
+                    // The uploaded file is deleted whether the import succeeded, failed or threw.
+                    this.ModuleLaunch.AppMain.AppCSHdIoOperate.ServiceFileDelete(tmpUri);
+                    this.Enabled = true;
+                }
             }
             else
             {

@@ -211,7 +211,10 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             appWebService.UserCredentialsValue
                 = new CredentialsCopy<UserCredentials>().UserCredentialsCopy(this.ModuleLaunch.AppMain.UserCredentials);
 
-            Retinfo ri = appWebService.DbServerSettingClearUp();
+            // The form comes back even when the call throws.
+            Retinfo ri;
+            try { ri = appWebService.DbServerSettingClearUp(); }
+            finally { this.Enabled = true; }
 
             // On success the window closes with DialogResult.OK. On failure it stays open with the
             // server's message so the user can retry.
@@ -227,7 +230,6 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 MessageBox.Show(this, "出错：" + ri.Message,
                                 "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            this.Enabled = true;
 
             #endregion
         }

@@ -161,26 +161,30 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
         private void zmCreateSettingSign_Click(object sender, EventArgs e)
         {
             // Disabling the whole form blocks repeat clicks while the service call runs. It is
-            // re-enabled only once the call returns, whether or not it succeeded.
+            // re-enabled once the call and the refresh are over, whether or not they succeeded.
             this.Enabled = false;
-
-            AppUserAndAdmin appUserAndAdmin = new AppUserAndAdmin();
-            appUserAndAdmin.Url = this.ModuleLaunch.WebServiceURL(appUserAndAdmin.GetType());
-            appUserAndAdmin.UserCredentialsValue = new CredentialsCopy<UserCredentials>().UserCredentialsCopy(this.ModuleLaunch.AppMain.UserCredentials);
-
-            Retinfo retinfo = appUserAndAdmin.DbServerCreateHostSettingSign();
-            if (retinfo.IsRight)
+            try
             {
-                // Refreshing before the dialog shows the new marker and message behind it.
-                myRenewalDataAndUI();
-                MessageBox.Show(this, "成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            }
-            else
-            {
-                MessageBox.Show(this, "出错：" + retinfo.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+                AppUserAndAdmin appUserAndAdmin = new AppUserAndAdmin();
+                appUserAndAdmin.Url = this.ModuleLaunch.WebServiceURL(appUserAndAdmin.GetType());
+                appUserAndAdmin.UserCredentialsValue = new CredentialsCopy<UserCredentials>().UserCredentialsCopy(this.ModuleLaunch.AppMain.UserCredentials);
 
-            this.Enabled = true;
+                Retinfo retinfo = appUserAndAdmin.DbServerCreateHostSettingSign();
+                if (retinfo.IsRight)
+                {
+                    // Refreshing before the dialog shows the new marker and message behind it.
+                    myRenewalDataAndUI();
+                    MessageBox.Show(this, "成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show(this, "出错：" + retinfo.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            finally
+            {
+                this.Enabled = true;
+            }
         }
 
         #region Windows Form Designer generated code

@@ -164,7 +164,17 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminGlbSetting
             WebAppUserAndAdmin.Retinfo tmpOInfo;
             // Re-reads the stored row so that only ZValue changes. Its ZGuid and other fields are
             // sent back as the server gave them.
-            AppGlbSettingDataRobj tmpRobj = RobjConverter<AppGlbSettingDataRobj>.FormXmlstream(tmpOperationOp.GlbSettingDataGetRobj(AppGlbSettingData_ZGuid.SoftwareProductTitleSet), SerializerWise.GetWise(this.ModuleLaunch.AppMain.UserCredentials.ClientTechnic));
+            AppGlbSettingDataRobj tmpRobj;
+            try
+            {
+                tmpRobj = RobjConverter<AppGlbSettingDataRobj>.FormXmlstream(tmpOperationOp.GlbSettingDataGetRobj(AppGlbSettingData_ZGuid.SoftwareProductTitleSet), SerializerWise.GetWise(this.ModuleLaunch.AppMain.UserCredentials.ClientTechnic));
+            }
+            catch (Exception tmpEx)
+            {
+                // Reported like a failed save below.
+                tmpRInfo.Message = tmpEx.Message == "" ? "未知错误！" : tmpEx.Message;
+                return tmpRInfo;
+            }
             tmpRobj.ZValue = ((AppGlbEnumKeyValueRobj)zmList.SelectedItem).ID.ToString();
 
             List<AppGlbSettingDataRobj> tmpSaveRowList = new List<AppGlbSettingDataRobj>();

@@ -42,6 +42,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleCommon
                 retinfo.IsRight = false;
             }
             retinfo.Message = serverHdFilesDownload.ExeMessage;
+            serverHdFilesDownload.Dispose();
             return retinfo;
         }
         //hd文件上传
@@ -60,6 +61,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleCommon
                 retinfo.IsRight = false;
             }
             retinfo.Message = serverHdFilesUpload.ExeMessage;
+            serverHdFilesUpload.Dispose();
             return retinfo;
         }
         //获取server中hd文件的md5

@@ -84,6 +84,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleCommon
                 // Identical digests skip the file without touching the local copy.
                 if (clientFileMD5==serverHdioFileMD5)
                 {
+                    zAllRead++;
                     continue;
                 }
                 //判断本地与服务端文件是否相同（结束）

@@ -158,7 +158,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleMain
             foreach (var my_x in this._DictForRun)
             {
                 //检查
-                if (string.IsNullOrEmpty(my_x.Key) || string.IsNullOrEmpty(my_x.Key))
+                if (string.IsNullOrEmpty(my_x.Key) || string.IsNullOrEmpty(my_x.Value))
                 {
                     continue;
                 }
