@@ -23,6 +23,7 @@ namespace GarleRo.Tests.Client
             UiDriver.Run(() =>
             {
                 UiDriver ui = null;
+                string https = Client.ServerUri.Replace("http://", "https://"), tried = null;
                 using (AppLogin login = new AppLogin())
                 using (ui = new UiDriver(form =>
                 {
@@ -30,12 +31,20 @@ namespace GarleRo.Tests.Client
                     Client.Login(form, "", "admin", "admin");
                     Client.Login(form, Client.ServerUri, "admin", "wrong");
                     UiDriver.PumpUntil(() => ui.Messages.Count >= 2);
+                    // A secure server keeps its scheme; a second login while one runs is ignored.
+                    Client.Login(form, https.TrimEnd('/'), "admin", "admin");
+                    Client.Login(form, https, "admin", "admin");
+                    UiDriver.PumpUntil(() => ui.Messages.Count >= 3 && !UiDriver.Field<TextBox>(form, "zmServerURI").ReadOnly);
+                    tried = UiDriver.Field<TextBox>(form, "zmServerURI").Text;
                     Client.Login(form, Client.ServerUri, "admin", "admin");
                 }))
                 {
                     Assert.Equal(DialogResult.Yes, login.ShowDialog());
                     Assert.Equal("“服务器”不能为空！", ui.Messages[0]);
                     Assert.StartsWith("登陆信息错误：", ui.Messages[1]);
+                    Assert.StartsWith("网络访问出错：", ui.Messages[2]);
+                    Assert.Equal(3, ui.Messages.Count);
+                    Assert.Equal(https, tried);
                     Assert.Equal("admin", login.UserCredentials.UserName);
                     Assert.Equal(110202001, login.UserCredentials.RecClass);
                     Assert.Equal(32, login.UserCredentials.SessionZGuid.Length);

@@ -212,13 +212,16 @@ namespace GarleRo.Tests.Client
                 Form settingClearUp = app.Open(Client.Entry("服务器设置整理"));
                 Form dataClearUp = app.Open(Client.Entry("服务器数据整理"));
                 Form titles = app.Open(Client.Entry("软件标题选择"));
+                Pretend(main, DbServerMode.RemoteService, DbServerClass.AssemblyLink);
+                Form export = app.Open(Client.Entry("服务器数据导出"));
+                UiDriver.Field<RadioButton>(export, "zmModeAll").Checked = true;
                 string server = main.UserCredentials.ServerURI;
                 main.UserCredentials.ServerURI = "http://127.0.0.1:1/";
                 try
                 {
                     using (UiDriver ui = new UiDriver())
                     {
-                        foreach (Tuple<Form, string> button in new[] { Tuple.Create(state, "zmCreateSettingSign"), Tuple.Create(settingClearUp, "zmClearUpSetting"), Tuple.Create(dataClearUp, "zmClearUpData") })
+                        foreach (Tuple<Form, string> button in new[] { Tuple.Create(state, "zmCreateSettingSign"), Tuple.Create(settingClearUp, "zmClearUpSetting"), Tuple.Create(dataClearUp, "zmClearUpData"), Tuple.Create(export, "zmDownUpdateData") })
                         {
                             Assert.ThrowsAny<System.Net.WebException>(() => UiDriver.Field<Button>(button.Item1, button.Item2).PerformClick());
                             Assert.True(button.Item1.Enabled);
