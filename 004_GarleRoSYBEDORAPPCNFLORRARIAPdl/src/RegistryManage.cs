@@ -502,7 +502,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 string Subkey = "";
                 Subkey = "SOFTWARE\\" + _Manufacturer + "\\" + _ProductNameEN;
                 // The key is opened read-only, so this works without write access to HKLM.
-                Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Subkey, false);
+                using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Subkey, false))
                 // GetValue returns null for a missing value, and calling ToString on it throws.
                 // The empty catch turns that into "".
                 obj = rk.GetValue(key).ToString();

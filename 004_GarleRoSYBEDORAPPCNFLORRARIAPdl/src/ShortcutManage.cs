@@ -604,8 +604,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             string str = "";
             try
             {
-                RegistryKey key3 = Registry.LocalMachine.OpenSubKey(
- @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false);
+                using (RegistryKey key3 = Registry.LocalMachine.OpenSubKey(
+ @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false))
                 str = key3.GetValue(key).ToString();
             }
             catch
