@@ -89,8 +89,8 @@ namespace GarleRo.Tests.ABase
 
     public class RtfEditorTests
     {
-        [Fact]
-        public void BoldButtonFormatsTheSelection()
+        /// <summary>Shows an editor holding "hello world" with "hello" selected, on the tests' UI thread.</summary>
+        static void WithHelloSelected(Action<RtfEditor> test)
         {
             UiDriver.Run(() =>
             {
@@ -102,30 +102,32 @@ namespace GarleRo.Tests.ABase
                     Application.DoEvents();
                     editor.RtfLibrary.SelectedText = "hello world";
                     editor.RtfLibrary.Select(0, 5);
-                    ToolStripButton bold = (ToolStripButton)typeof(RtfEditor).GetField("zmButBold", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
-                    Assert.IsAssignableFrom<Image>(new System.ComponentModel.ComponentResourceManager(typeof(RtfEditor)).GetObject("zmButBold.Image"));
-                    bold.PerformClick();
-                    Assert.True(editor.RtfLibrary.SelectionFont.Bold);
-                    editor.RtfLibrary.Select(6, 5);
-                    Assert.False(editor.RtfLibrary.SelectionFont.Bold);
+                    test(editor);
                 }
+            });
+        }
+
+        [Fact]
+        public void BoldButtonFormatsTheSelection()
+        {
+            WithHelloSelected(editor =>
+            {
+                ToolStripButton bold = (ToolStripButton)typeof(RtfEditor).GetField("zmButBold", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+                Assert.IsAssignableFrom<Image>(new System.ComponentModel.ComponentResourceManager(typeof(RtfEditor)).GetObject("zmButBold.Image"));
+                bold.PerformClick();
+                Assert.True(editor.RtfLibrary.SelectionFont.Bold);
+                editor.RtfLibrary.Select(6, 5);
+                Assert.False(editor.RtfLibrary.SelectionFont.Bold);
             });
         }
 
         [Fact]
         public void FontNameTypedIntoItsBoxFormatsTheSelection()
         {
-            UiDriver.Run(() =>
+            WithHelloSelected(editor =>
             {
-                using (Form form = new Form())
                 using (UiDriver ui = new UiDriver())
                 {
-                    RtfEditor editor = new RtfEditor { Dock = DockStyle.Fill };
-                    form.Controls.Add(editor);
-                    form.Show();
-                    Application.DoEvents();
-                    editor.RtfLibrary.SelectedText = "hello";
-                    editor.RtfLibrary.Select(0, 5);
                     ToolStripComboBox fontName = UiDriver.Field<ToolStripComboBox>(editor, "zmButFontName");
                     string typed = FontFamily.GenericMonospace.Name;
                     fontName.SelectedIndex = -1;
