@@ -230,7 +230,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
             var ff = new FontFamily(zmButFontName.Text);
             zmRtfLibrary.SelectionFont = new Font(ff, f.Size, f.Style);
           }
-        } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
       } else if(zmButFontSize == sender) {
         try {
@@ -241,7 +241,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
             var size = Convert.ToSingle(zmButFontSize.Text);
             zmRtfLibrary.SelectionFont = new Font(fz.FontFamily, size, fz.Style);
           }
-        } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
       } else if(zmButFontChoose == sender) {
         using(var fontDialog = new FontDialog()) {
@@ -270,7 +270,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
             }
             zmRtfLibrary.SelectionFont = new Font(fz.FontFamily, fz.Size, p);
           }
-        } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
       } else if(zmButAlignLeft == sender || zmButAlignCenter == sender || zmButAlignRight == sender ) {
          try {
@@ -292,7 +292,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
             zmButAlignCenter.Checked = false;
             zmButAlignRight.Checked = true;
           }
-        } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
       } else if(zmButFontColor == sender) {
         try {
@@ -302,7 +302,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
               zmRtfLibrary.SelectionColor = fontColorDialog.Color;
             }
           }
-        } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
       } else if(zmButWordWrap == sender) {
         // CheckOnClick has already flipped Checked before Click fires, so Checked holds the new
@@ -319,7 +319,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
           } else if(zmButOutdent == sender) { //减小缩进10
             zmRtfLibrary.SelectionIndent -= 10;
           }
-        } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
       } else if(zmButInsertPicture == sender) {
         using(var openFileDialog = new OpenFileDialog()) {
@@ -340,7 +340,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
               if(zmRtfLibrary.CanPaste(myFormat)) {
                 zmRtfLibrary.Paste(myFormat);
               }
-            } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+            } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error); }
           } 
         }
       } else if(zmButZoomIn == sender) {
@@ -362,7 +362,7 @@ namespace GarleRo.SYBEDOR.ALL.ABase {
       } else if(sender == zmButZoomFactor) {
         try {
           zmRtfLibrary.ZoomFactor = Convert.ToSingle(zmButZoomFactor.Text) /100;
-        } catch(Exception ex) { MessageBox.Show(this, ex.Message.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);zmButZoomFactor.Focus();zmButZoomFactor.SelectAll();}
+        } catch(Exception ex) { MessageBox.Show(this, ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);zmButZoomFactor.Focus();zmButZoomFactor.SelectAll();}
       }
     }
 

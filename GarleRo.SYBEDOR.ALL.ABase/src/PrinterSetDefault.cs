@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GarleRo.SYBEDOR.ALL.ABase;
 using System.Management;
 
 namespace GarleRo.SYBEDOR.ALL.ABase
