@@ -101,16 +101,16 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
 		/// <summary>
 		/// 显示信息
 		/// </summary>
-		/// <param name="sunCount">总进度</param>
+		/// <param name="sumCount">总进度</param>
 		/// <param name="currentCount">当前已完成进度量</param>
 		/// <param name="title">窗体标题</param>
 		/// <param name="text">信息提示</param>
-		public void ShowInfo(int sunCount, int currentCount, string title, string text)
+		public void ShowInfo(int sumCount, int currentCount, string title, string text)
 		{
 			// Maximum is set before Value, because a Value outside Minimum..Maximum throws. With a
 			// new total of 50, a currentCount of 40 is then accepted even if the old Maximum was
 			// 10.
-			this.zmOneBar.Maximum = sunCount;
+			this.zmOneBar.Maximum = sumCount;
 			this.zmOneBar.Value = currentCount;
 			this.Text = title;
 			this.zmOneLab.Text = text;

@@ -52,7 +52,7 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
             private delegate void RenewalUiHandle(ProgressBarStyle style);
             private RenewalUiHandle _RenewalUi;
 
-            private delegate void ShowInfoHandle(int sunCount, int currentCount, string title, string text);
+            private delegate void ShowInfoHandle(int sumCount, int currentCount, string title, string text);
             private ShowInfoHandle _ShowInfo;
 
             private delegate void CloseFormHandle();
@@ -73,11 +73,11 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
                 }
             }
 
-            public void ShowInfo(int sunCount, int currentCount, string title, string text)
+            public void ShowInfo(int sumCount, int currentCount, string title, string text)
             {
                 try
                 {
-                    _ParentForm.Invoke(_ShowInfo, sunCount, currentCount, title, text);
+                    _ParentForm.Invoke(_ShowInfo, sumCount, currentCount, title, text);
                     // Calling DoEvents here runs from the worker thread, not the UI thread.
                     Application.DoEvents();
                 }

@@ -54,18 +54,18 @@ namespace GarleRo.SYBEDOR.ALL.PST.ABase
             // With an empty document this selects no nodes and the dictionary stays empty.
             var listNotes = doc.SelectNodes("//GlbClientCfg/OperateNotes/Note");
             XmlNode nodeKey, nodeValue;
-            String numberKey, numberValue;
+            String noteKey, noteValue;
             foreach (XmlNode node in listNotes)
             {
                 nodeKey = node.SelectSingleNode("Key/text()");
-                if (nodeKey != null) numberKey = nodeKey.Value; else numberKey = "";
+                if (nodeKey != null) noteKey = nodeKey.Value; else noteKey = "";
 
                 nodeValue = node.SelectSingleNode("Value/text()");
-                if (nodeValue != null) numberValue = nodeValue.Value; else numberValue = "";
+                if (nodeValue != null) noteValue = nodeValue.Value; else noteValue = "";
 
                 // Notes with a missing or empty key are skipped; a repeated key keeps the last
                 // value.
-                if (!string.IsNullOrEmpty(numberKey)) _GlbClientCfgDict[numberKey] = numberValue;
+                if (!string.IsNullOrEmpty(noteKey)) _GlbClientCfgDict[noteKey] = noteValue;
 
             }
 
