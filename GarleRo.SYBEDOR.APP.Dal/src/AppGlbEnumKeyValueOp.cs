@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GarleRo.SYBEDOR.APP.Dal;
 using GarleRo.SYBEDOR.ALL.ABase;
 using System.Collections.ObjectModel;
 
