@@ -11,11 +11,11 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 "SYBEDOR.CNF.CST",
                 "SYBEDOR.CNF.Maintain"
             };
-            foreach (string str2 in list)
+            foreach (string processName in list)
             {
                 try
                 {
-                    Process[] processesByName = Process.GetProcessesByName(str2);
+                    Process[] processesByName = Process.GetProcessesByName(processName);
                     foreach (Process process in processesByName)
                     {
                         try

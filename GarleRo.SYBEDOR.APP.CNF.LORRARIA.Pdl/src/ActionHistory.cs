@@ -59,10 +59,10 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 {
                     // A non-ActionRobj argument throws InvalidCastException, which the catch turns
                     // into false.
-                    ActionRobj areaB = (ActionRobj)obj;
-                    if ((object)areaB == null)
+                    ActionRobj other = (ActionRobj)obj;
+                    if ((object)other == null)
                         return false;
-                    return this.Equals(areaB);
+                    return this.Equals(other);
                 }
                 catch
                 {
@@ -227,10 +227,10 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
 
             //开始读取文件
             string thisDocStr = "";
-            StreamReader sw = new StreamReader(_ActionDocFilePath, System.Text.Encoding.UTF8);
-            thisDocStr = sw.ReadToEnd();
-            sw.Close();
-            sw.Dispose();
+            StreamReader reader = new StreamReader(_ActionDocFilePath, System.Text.Encoding.UTF8);
+            thisDocStr = reader.ReadToEnd();
+            reader.Close();
+            reader.Dispose();
 
             XmlDocument xmlDoc = new XmlDocument();
             // No resolver is set, so external entities and DTDs in the file are not fetched.

@@ -496,7 +496,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
         //读取指定注册表信息
         public static string Read(string key)
         {
-            string obj = "";
+            string value = "";
             try
             {
                 string Subkey = "";
@@ -505,13 +505,13 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Subkey, false))
                 // GetValue returns null for a missing value, and calling ToString on it throws.
                 // The empty catch turns that into "".
-                obj = rk.GetValue(key).ToString();
+                value = rk.GetValue(key).ToString();
             }
             catch
             {
             }
 
-            return obj;
+            return value;
         }
     }
 

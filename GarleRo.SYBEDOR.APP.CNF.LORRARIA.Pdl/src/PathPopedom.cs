@@ -26,32 +26,32 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
         public void PathPopedomSetup(bool childSuccession, string[] directoryNames, ArrayList userNames)
         {
             string message = "";
-            string path = this._PublicFunction.GetAppParameters("TargetDir");
+            string targetDir = this._PublicFunction.GetAppParameters("TargetDir");
             for (int i = 0; i < directoryNames.Length; i++)
             {
-                string path2 = "";
+                string directoryPath = "";
                 if (string.IsNullOrEmpty(directoryNames[i]))
                 {
-                    path2 = path;
+                    directoryPath = targetDir;
                 }
                 else
                 {
-                    path2 = System.IO.Path.Combine(path, directoryNames[i]);
+                    directoryPath = System.IO.Path.Combine(targetDir, directoryNames[i]);
                 }
-                path2 = Path.GetDirectoryName(path2);
-                if (!Directory.Exists(path2))
+                directoryPath = Path.GetDirectoryName(directoryPath);
+                if (!Directory.Exists(directoryPath))
                 {
-                    Directory.CreateDirectory(path2);
+                    Directory.CreateDirectory(directoryPath);
                 }
                 for (int j = 0; j < userNames.Count; j++)
                 {
                     try
                     {
-                        this._Ppm.SetupPathPopedom(path2, userNames[j].ToString(), childSuccession);
+                        this._Ppm.SetupPathPopedom(directoryPath, userNames[j].ToString(), childSuccession);
                     }
                     catch
                     {
-                        message = message + "目录“" + path2 + "”\r\n添加“" + userNames[j].ToString() + "”权限出错！";
+                        message = message + "目录“" + directoryPath + "”\r\n添加“" + userNames[j].ToString() + "”权限出错！";
                     }
                 }
             }

@@ -19,21 +19,21 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
         {
             try
             {
-                WshShellClass class2 = new WshShellClass();
+                WshShellClass shell = new WshShellClass();
 
                 if (!Directory.Exists(shortcutPath))
                 {
                     Directory.CreateDirectory(shortcutPath);
                 }
-                IWshShortcut_Class class3 = (IWshShortcut_Class)class2.CreateShortcut(System.IO.Path.Combine(shortcutPath,
+                IWshShortcut_Class shortcut = (IWshShortcut_Class)shell.CreateShortcut(System.IO.Path.Combine(shortcutPath,
                     shortcutName + ".lnk"));
-                class3.TargetPath = targetFilePath;
-                class3.WorkingDirectory = workingDirectory;
-                class3.WindowStyle = 1;
-                class3.Description = description;
-                class3.IconLocation = iconPath;
-                class3.Arguments = arguments;
-                class3.Save();
+                shortcut.TargetPath = targetFilePath;
+                shortcut.WorkingDirectory = workingDirectory;
+                shortcut.WindowStyle = 1;
+                shortcut.Description = description;
+                shortcut.IconLocation = iconPath;
+                shortcut.Arguments = arguments;
+                shortcut.Save();
                 return true;
             }
             catch
@@ -44,47 +44,47 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
 
         public bool ExeInstall()
         {
-            string str = this._PublicFunction.GetAppParameters("TargetDir");
-            string str2 = this._PublicFunction.GetAppParameters("ProductName");
-            string str3 = this._PublicFunction.GetAppParameters("ProductCode");
-            string str4 = _ReadShellFolders("Common Desktop");
-            string str5 = _ReadShellFolders("Common Programs");
+            string targetDir = this._PublicFunction.GetAppParameters("TargetDir");
+            string productName = this._PublicFunction.GetAppParameters("ProductName");
+            string productCode = this._PublicFunction.GetAppParameters("ProductCode");
+            string commonDesktop = _ReadShellFolders("Common Desktop");
+            string commonPrograms = _ReadShellFolders("Common Programs");
             string keyword = "";
-            string str7 = "";
-            string str8 = "";
-            str7 = System.IO.Path.Combine(str4, str2 + ".lnk");
-            keyword = "ShortcutManage_" + str7;//快捷方式在桌面创建
-            if (System.IO.File.Exists(str7))
+            string linkPath = "";
+            string backupPath = "";
+            linkPath = System.IO.Path.Combine(commonDesktop, productName + ".lnk");
+            keyword = "ShortcutManage_" + linkPath;//快捷方式在桌面创建
+            if (System.IO.File.Exists(linkPath))
             {
-                str8 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".tmp");
-                System.IO.File.Move(str7, str8);
+                backupPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".tmp");
+                System.IO.File.Move(linkPath, backupPath);
                 _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                 {
                     ActionType = ActionHistory.ActionType.InstallBackup,
                     keyword = keyword,
-                    DataA = str7,
-                    DataB = str8
+                    DataA = linkPath,
+                    DataB = backupPath
                 });
             }
-            this._Execute(str2, str4, str, System.IO.Path.Combine(str, "SYBEDOR.CNF.CST.exe"), "", "", System.IO.Path.Combine(str, "SYBEDOR.CNF.CST.exe"));
+            this._Execute(productName, commonDesktop, targetDir, System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.CST.exe"), "", "", System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.CST.exe"));
             _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
             {
                 ActionType = ActionHistory.ActionType.InstallCreate,
                 keyword = keyword,
-                DataA = str7
+                DataA = linkPath
             });
 
-            str7 = System.IO.Path.Combine(str5, this._ProgramMenuProductFolder);     //快捷方式在开始菜单创建
-            keyword = "ShortcutManage_" + str7;
+            linkPath = System.IO.Path.Combine(commonPrograms, this._ProgramMenuProductFolder);     //快捷方式在开始菜单创建
+            keyword = "ShortcutManage_" + linkPath;
             {
-                string programMenuProductFolder_Path = str7;
-                if (Directory.Exists(str7))
+                string programMenuProductFolder_Path = linkPath;
+                if (Directory.Exists(linkPath))
                 {
                     _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                     {
                         ActionType = ActionHistory.ActionType.InstallBackup,
                         keyword = keyword,
-                        DataA = str7
+                        DataA = linkPath
                     });
                 }
                 else
@@ -94,147 +94,147 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                     {
                         ActionType = ActionHistory.ActionType.InstallCreate,
                         keyword = keyword,
-                        DataA = str7
+                        DataA = linkPath
                     });
                 }
 
-                str7 = System.IO.Path.Combine(programMenuProductFolder_Path, str2 + ".lnk");
-                keyword = "ShortcutManage_" + str7;
-                if (System.IO.File.Exists(str7))
+                linkPath = System.IO.Path.Combine(programMenuProductFolder_Path, productName + ".lnk");
+                keyword = "ShortcutManage_" + linkPath;
+                if (System.IO.File.Exists(linkPath))
                 {
-                    str8 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
-                    System.IO.File.Move(str7, str8);
+                    backupPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
+                    System.IO.File.Move(linkPath, backupPath);
                     _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                     {
                         ActionType = ActionHistory.ActionType.InstallBackup,
                         keyword = keyword,
-                        DataA = str7,
-                        DataB = str8
+                        DataA = linkPath,
+                        DataB = backupPath
                     });
                 }
-                this._Execute(str2, programMenuProductFolder_Path, str, System.IO.Path.Combine(str, "SYBEDOR.CNF.CST.exe"), "", "", System.IO.Path.Combine(str, "SYBEDOR.CNF.CST.exe"));
+                this._Execute(productName, programMenuProductFolder_Path, targetDir, System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.CST.exe"), "", "", System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.CST.exe"));
                 _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                 {
                     ActionType = ActionHistory.ActionType.InstallCreate,
                     keyword = keyword,
-                    DataA = str7
+                    DataA = linkPath
                 });
-                str7 =System.IO.Path.Combine(programMenuProductFolder_Path, "维护更新.lnk");
-                keyword = "ShortcutManage_" + str7;
-                if (File.Exists(str7))
+                linkPath =System.IO.Path.Combine(programMenuProductFolder_Path, "维护更新.lnk");
+                keyword = "ShortcutManage_" + linkPath;
+                if (File.Exists(linkPath))
                 {
-                    str8 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
-                    File.Move(str7, str8);
+                    backupPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
+                    File.Move(linkPath, backupPath);
                     _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                     {
                         ActionType = ActionHistory.ActionType.InstallBackup,
                         keyword = keyword,
-                        DataA = str7,
-                        DataB = str8
+                        DataA = linkPath,
+                        DataB = backupPath
                     });
                 }
-                this._Execute("维护更新", programMenuProductFolder_Path, str, System.IO.Path.Combine(str, "SYBEDOR.CNF.Maintain.EXE"), "", "", System.IO.Path.Combine(str,
+                this._Execute("维护更新", programMenuProductFolder_Path, targetDir, System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.Maintain.EXE"), "", "", System.IO.Path.Combine(targetDir,
                     "SYBEDOR.CNF.Maintain.EXE"));
                 _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                 {
                     ActionType = ActionHistory.ActionType.InstallCreate,
                     keyword = keyword,
-                    DataA = str7
+                    DataA = linkPath
                 });
 
-                str7 = System.IO.Path.Combine(programMenuProductFolder_Path, "卸载.lnk");
-                keyword = "ShortcutManage_" + str7;
-                if (!string.IsNullOrEmpty(str3))
+                linkPath = System.IO.Path.Combine(programMenuProductFolder_Path, "卸载.lnk");
+                keyword = "ShortcutManage_" + linkPath;
+                if (!string.IsNullOrEmpty(productCode))
                 {
-                    if (File.Exists(str7))
+                    if (File.Exists(linkPath))
                     {
-                        str8 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
-                        File.Move(str7, str8);
+                        backupPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
+                        File.Move(linkPath, backupPath);
                         _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                         {
                             ActionType = ActionHistory.ActionType.InstallBackup,
                             keyword = keyword,
-                            DataA = str7,
-                            DataB = str8
+                            DataA = linkPath,
+                            DataB = backupPath
                         });
                     }
-                    this._Execute("卸载", programMenuProductFolder_Path, "", "msiexec.exe", "/X " + str3, "",
-                        str + "Uninstall.ico");
+                    this._Execute("卸载", programMenuProductFolder_Path, "", "msiexec.exe", "/X " + productCode, "",
+                        targetDir + "Uninstall.ico");
                     _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                     {
                         ActionType = ActionHistory.ActionType.InstallCreate,
                         keyword = keyword,
-                        DataA = str7
+                        DataA = linkPath
                     });
                 }
 
                 //快捷方式在安装目录创建
-                str7 = System.IO.Path.Combine(str, str2 + ".lnk");      
-                keyword = "ShortcutManage_" + str7;
-                if (File.Exists(str7))
+                linkPath = System.IO.Path.Combine(targetDir, productName + ".lnk");      
+                keyword = "ShortcutManage_" + linkPath;
+                if (File.Exists(linkPath))
                 {
-                    str8 = System.IO.Path.Combine(System.IO.Path.GetTempPath(),Guid.NewGuid().ToString() + ".tmp");
-                    File.Move(str7, str8);
+                    backupPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(),Guid.NewGuid().ToString() + ".tmp");
+                    File.Move(linkPath, backupPath);
                     _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                     {
                         ActionType = ActionHistory.ActionType.InstallBackup,
                         keyword = keyword,
-                        DataA = str7,
-                        DataB = str8
+                        DataA = linkPath,
+                        DataB = backupPath
                     });
                 }
-                this._Execute(str2, str, str, System.IO.Path.Combine(str, "SYBEDOR.CNF.CST.exe"), "", "", System.IO.Path.Combine(str, "SYBEDOR.CNF.CST.exe"));
+                this._Execute(productName, targetDir, targetDir, System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.CST.exe"), "", "", System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.CST.exe"));
                 _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                 {
                     ActionType = ActionHistory.ActionType.InstallCreate,
                     keyword = keyword,
-                    DataA = str7
+                    DataA = linkPath
                 });
-                str7 = System.IO.Path.Combine(str, "维护更新.lnk");
-                keyword = "ShortcutManage_" + str7;
-                if (File.Exists(str7))
+                linkPath = System.IO.Path.Combine(targetDir, "维护更新.lnk");
+                keyword = "ShortcutManage_" + linkPath;
+                if (File.Exists(linkPath))
                 {
-                    str8 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
-                    File.Move(str7, str8);
+                    backupPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
+                    File.Move(linkPath, backupPath);
                     _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                     {
                         ActionType = ActionHistory.ActionType.InstallBackup,
                         keyword = keyword,
-                        DataA = str7,
-                        DataB = str8
+                        DataA = linkPath,
+                        DataB = backupPath
                     });
                 }
-                this._Execute("维护更新", str, str, System.IO.Path.Combine(str, "SYBEDOR.CNF.Maintain.EXE"), "", "", System.IO.Path.Combine(str,"SYBEDOR.CNF.Maintain.EXE"));
+                this._Execute("维护更新", targetDir, targetDir, System.IO.Path.Combine(targetDir, "SYBEDOR.CNF.Maintain.EXE"), "", "", System.IO.Path.Combine(targetDir,"SYBEDOR.CNF.Maintain.EXE"));
                 _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                 {
                     ActionType = ActionHistory.ActionType.InstallCreate,
                     keyword = keyword,
-                    DataA = str7
+                    DataA = linkPath
                 });
 
-                str7 = System.IO.Path.Combine(str, "卸载.lnk");                        
-                keyword = "ShortcutManage_" + str7;
-                if (!string.IsNullOrEmpty(str3))
+                linkPath = System.IO.Path.Combine(targetDir, "卸载.lnk");                        
+                keyword = "ShortcutManage_" + linkPath;
+                if (!string.IsNullOrEmpty(productCode))
                 {
-                    if (File.Exists(str7))
+                    if (File.Exists(linkPath))
                     {
-                        str8 = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
-                        File.Move(str7, str8);
+                        backupPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString() + ".tmp");
+                        File.Move(linkPath, backupPath);
                         _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                         {
                             ActionType = ActionHistory.ActionType.InstallBackup,
                             keyword = keyword,
-                            DataA = str7,
-                            DataB = str8
+                            DataA = linkPath,
+                            DataB = backupPath
                         });
                     }
-                    this._Execute("卸载", str, "", "msiexec.exe", "/X " + str3, "",
-                        str + "Uninstall.ico");
+                    this._Execute("卸载", targetDir, "", "msiexec.exe", "/X " + productCode, "",
+                        targetDir + "Uninstall.ico");
                     _PublicFunction.ActionHistory.AddRobj(new ActionHistory.ActionRobj
                     {
                         ActionType = ActionHistory.ActionType.InstallCreate,
                         keyword = keyword,
-                        DataA = str7
+                        DataA = linkPath
                     });
                 }
                 return true;
@@ -243,21 +243,21 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
 
         public bool ExeUninstall()
         {
-            string str = this._PublicFunction.GetAppParameters("TargetDir");
-            string str2 = this._PublicFunction.GetAppParameters("ProductName");
-            string str3 = _ReadShellFolders("Common Desktop");
-            string str4 = _ReadShellFolders("Common Programs");
+            string targetDir = this._PublicFunction.GetAppParameters("TargetDir");
+            string productName = this._PublicFunction.GetAppParameters("ProductName");
+            string commonDesktop = _ReadShellFolders("Common Desktop");
+            string commonPrograms = _ReadShellFolders("Common Programs");
             string keyword = "";
-            string str6 = "";
-            str6 = System.IO.Path.Combine(str3, str2 + ".lnk");
-            keyword = "ShortcutManage_" + str6;
+            string linkPath = "";
+            linkPath = System.IO.Path.Combine(commonDesktop, productName + ".lnk");
+            keyword = "ShortcutManage_" + linkPath;
             ActionHistory.ActionRobj rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate,
                 keyword);
             if (rObj == null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -265,44 +265,44 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = System.IO.Path.Combine(str4, _ProgramMenuProductFolder);
-            string path = str6;
-            str6 = System.IO.Path.Combine(str6, str2 + ".lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(commonPrograms, _ProgramMenuProductFolder);
+            string programMenuProductFolder_Path = linkPath;
+            linkPath = System.IO.Path.Combine(linkPath, productName + ".lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj == null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
                 }
             }
 
-            str6 = System.IO.Path.Combine(path, "维护更新.lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(programMenuProductFolder_Path, "维护更新.lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj == null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
                 }
             }
 
-            str6 = System.IO.Path.Combine(path, "卸载.lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(programMenuProductFolder_Path, "卸载.lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj == null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -310,14 +310,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = path;
-            keyword = "ShortcutManage_" + path;
+            linkPath = programMenuProductFolder_Path;
+            keyword = "ShortcutManage_" + programMenuProductFolder_Path;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj == null)
             {
                 try
                 {
-                    Directory.Delete(str6, false);
+                    Directory.Delete(linkPath, false);
                 }
                 catch
                 {
@@ -325,14 +325,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = System.IO.Path.Combine(str, str2 + ".lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(targetDir, productName + ".lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj =_PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj == null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -340,14 +340,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = System.IO.Path.Combine(str, "维护更新.lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(targetDir, "维护更新.lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj == null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -355,14 +355,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = System.IO.Path.Combine(str, "卸载.lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(targetDir, "卸载.lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj == null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -374,22 +374,22 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
 
         public bool ExeRollback()
         {
-            string str = this._PublicFunction.GetAppParameters("TargetDir");
-            string str2 = this._PublicFunction.GetAppParameters("ProductName");
-            string str3 = _ReadShellFolders("Common Desktop");
-            string str4 = _ReadShellFolders("Common Programs");
+            string targetDir = this._PublicFunction.GetAppParameters("TargetDir");
+            string productName = this._PublicFunction.GetAppParameters("ProductName");
+            string commonDesktop = _ReadShellFolders("Common Desktop");
+            string commonPrograms = _ReadShellFolders("Common Programs");
             string keyword = "";
-            string str6 = "";
+            string linkPath = "";
             ActionHistory.ActionRobj rObj;
-            str6 = System.IO.Path.Combine(str3, str2 + ".lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(commonDesktop, productName + ".lnk");
+            keyword = "ShortcutManage_" + linkPath;
 
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj != null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -408,17 +408,17 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = System.IO.Path.Combine(str4, _ProgramMenuProductFolder);
-            keyword = "ShortcutManage_" + str6;
-            string path = str6;
-            if (!Directory.Exists(path))
+            linkPath = System.IO.Path.Combine(commonPrograms, _ProgramMenuProductFolder);
+            keyword = "ShortcutManage_" + linkPath;
+            string programMenuProductFolder_Path = linkPath;
+            if (!Directory.Exists(programMenuProductFolder_Path))
             {
                 rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallBackup, keyword);
                 if (rObj != null)
                 {
                     try
                     {
-                        Directory.CreateDirectory(str6);
+                        Directory.CreateDirectory(linkPath);
                     }
                     catch
                     {
@@ -426,14 +426,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 }
             }
 
-            str6 = System.IO.Path.Combine(path, str2 + ".lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(programMenuProductFolder_Path, productName + ".lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj != null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -452,14 +452,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 }
             }
 
-            str6 = System.IO.Path.Combine(path, "维护更新.lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(programMenuProductFolder_Path, "维护更新.lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj != null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -478,14 +478,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 }
             }
 
-            str6 = System.IO.Path.Combine(path, "卸载.lnk");
-            keyword ="ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(programMenuProductFolder_Path, "卸载.lnk");
+            keyword ="ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj != null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -504,16 +504,16 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = path;
-            keyword = "ShortcutManage_" + path;
-            if (Directory.Exists(path))
+            linkPath = programMenuProductFolder_Path;
+            keyword = "ShortcutManage_" + programMenuProductFolder_Path;
+            if (Directory.Exists(programMenuProductFolder_Path))
             {
                 rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallBackup, keyword);
                 if (rObj == null)
                 {
                     try
                     {
-                        Directory.Delete(str6, true);
+                        Directory.Delete(linkPath, true);
                     }
                     catch
                     {
@@ -522,14 +522,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
             }
 
 
-            str6 = System.IO.Path.Combine(str, str2 + ".lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(targetDir, productName + ".lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj != null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -547,14 +547,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 }
             }
 
-            str6 = System.IO.Path.Combine(str, "维护更新.lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(targetDir, "维护更新.lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj != null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -572,14 +572,14 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
                 }
             }
 
-            str6 = System.IO.Path.Combine(str, "卸载.lnk");
-            keyword = "ShortcutManage_" + str6;
+            linkPath = System.IO.Path.Combine(targetDir, "卸载.lnk");
+            keyword = "ShortcutManage_" + linkPath;
             rObj = _PublicFunction.ActionHistory.GetRobj(ActionHistory.ActionType.InstallCreate, keyword);
             if (rObj != null)
             {
                 try
                 {
-                    File.Delete(str6);
+                    File.Delete(linkPath);
                 }
                 catch
                 {
@@ -601,17 +601,17 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
 
         private string _ReadShellFolders(string key)
         {
-            string str = "";
+            string folderPath = "";
             try
             {
-                using (RegistryKey key3 = Registry.LocalMachine.OpenSubKey(
+                using (RegistryKey shellFolders = Registry.LocalMachine.OpenSubKey(
  @"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\Shell Folders", false))
-                str = key3.GetValue(key).ToString();
+                folderPath = shellFolders.GetValue(key).ToString();
             }
             catch
             {
             }
-            return str;
+            return folderPath;
         }
     }
 }

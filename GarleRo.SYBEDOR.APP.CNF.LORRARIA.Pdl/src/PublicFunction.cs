@@ -120,18 +120,18 @@ namespace GarleRo.SYBEDOR.APP.CNF.LORRARIA.Pdl
 
         public bool WriteFile(string filePath)
         {
-            string text = this.GetType().Assembly.CodeBase;
-            text = text.Remove(0, 8);
-            text = text.Replace("/", @"\");
-            string str3 = "PdlPath=" + text;
+            string pdlPath = this.GetType().Assembly.CodeBase;
+            pdlPath = pdlPath.Remove(0, 8);
+            pdlPath = pdlPath.Replace("/", @"\");
+            string content = "PdlPath=" + pdlPath;
             foreach (KeyValuePair<string, string> pair in this._Dict)
             {
-                str3 = str3 + "\r\n" + pair.Key + "=" + pair.Value;
+                content = content + "\r\n" + pair.Key + "=" + pair.Value;
             }
             try
             {
                 StreamWriter writer = new StreamWriter(filePath, false, Encoding.UTF8);
-                writer.Write(str3);
+                writer.Write(content);
                 writer.Close();
                 return true;
             }
