@@ -42,10 +42,10 @@ namespace GarleRo.SYBEDOR.CNF.CST.SetupCustom
     public static Rectangle GetFormRect(IntPtr formHandle)
     {
       DateTime overTime = DateTime.Now;
-      int key;
+      int attempt;
       // The counter never stops the loop by itself; only the ten-second limit or a non-minimized
       // window ends it.
-      for (key = 0; key > -1; key++)
+      for (attempt = 0; attempt > -1; attempt++)
       {
         if (DateTime.Now.Subtract(overTime).TotalSeconds > 10)
         {
@@ -58,7 +58,7 @@ namespace GarleRo.SYBEDOR.CNF.CST.SetupCustom
       }
       Rect formRect = new Rect();
       // The result of GetWindowRect is not checked, so a failed call yields an all-zero rectangle.
-      IntPtr ret2 = GetWindowRect(formHandle,ref formRect);
+      GetWindowRect(formHandle,ref formRect);
       
       return new Rectangle(formRect.left,formRect.top,
                 formRect.right - formRect.left,
