@@ -8,4 +8,4 @@ if ! curl -s -o /dev/null "$server"; then
   dotnet stubs/SoapServer/bin/Debug/net10.0/SoapServer.dll --contentRoot "$PWD/stubs/SoapServer" > stubs/SoapServer/server.log 2>&1 &
   for i in $(seq 60); do curl -s -o /dev/null "$server" && break; sleep 1; done
 fi
-cd 008_GarleRoSYBEDORAPPCNFPstCstAPP/bin/Debug/net48 && MONO_IOMAP=all exec mono SYBEDOR.CNF.CST.exe
+cd GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP/bin/Debug/net48 && MONO_IOMAP=all exec mono SYBEDOR.CNF.CST.exe

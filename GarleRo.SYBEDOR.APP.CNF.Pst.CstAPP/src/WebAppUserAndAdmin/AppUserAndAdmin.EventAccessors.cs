@@ -9,8 +9,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin
         {
             // Add and remove must name the same member; if they differ, a removed handler stays
             // attached and keeps being called when this call completes.
-            add { bp += value; }
-            remove { bp -= value; }
+            add { corpStaffManageRowTaxisCompletedField += value; }
+            remove { corpStaffManageRowTaxisCompletedField -= value; }
         }
         
         /// <remarks/>
@@ -18,78 +18,78 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin
         {
             // Each event keeps its own member, so a handler attached here is raised only for the
             // settings read, not for the settings write or list copy beside it.
-            add { bq += value; }
-            remove { bq -= value; }
+            add { corpStaffSettingDataGetDataCompletedField += value; }
+            remove { corpStaffSettingDataGetDataCompletedField -= value; }
         }
         
         /// <remarks/>
         public event CorpStaffSettingDataSetDataCompletedEventHandler CorpStaffSettingDataSetDataCompleted
         {
-            add { br += value; }
-            remove { br -= value; }
+            add { corpStaffSettingDataSetDataCompletedField += value; }
+            remove { corpStaffSettingDataSetDataCompletedField -= value; }
         }
         
         /// <remarks/>
         public event CorpStaffSettingDataGetListCopyCompletedEventHandler CorpStaffSettingDataGetListCopyCompleted
         {
-            add { bs += value; }
-            remove { bs -= value; }
+            add { corpStaffSettingDataGetListCopyCompletedField += value; }
+            remove { corpStaffSettingDataGetListCopyCompletedField -= value; }
         }
 
         /// <remarks/>
         public event CorpBranchStoreGetListCopyCompletedEventHandler CorpBranchStoreGetListCopyCompleted
         {
-            add { bt += value; }
-            remove { bt -= value; }
+            add { corpBranchStoreGetListCopyCompletedField += value; }
+            remove { corpBranchStoreGetListCopyCompletedField -= value; }
         }
 
         /// <remarks/>
         public event CorpBranchStoreRowInsCompletedEventHandler CorpBranchStoreRowInsCompleted
         {
-            add { bu += value; }
-            remove { bu -= value; }
+            add { corpBranchStoreRowInsCompletedField += value; }
+            remove { corpBranchStoreRowInsCompletedField -= value; }
         }
 
         /// <remarks/>
         public event CorpBranchStoreRowOvrCompletedEventHandler CorpBranchStoreRowOvrCompleted
         {
-            add { bv += value; }
-            remove { bv -= value; }
+            add { corpBranchStoreRowOvrCompletedField += value; }
+            remove { corpBranchStoreRowOvrCompletedField -= value; }
         }
 
         /// <remarks/>
         public event CorpBranchStoreRowDelCompletedEventHandler CorpBranchStoreRowDelCompleted
         {
-            add { bw += value; }
-            remove { bw -= value; }
+            add { corpBranchStoreRowDelCompletedField += value; }
+            remove { corpBranchStoreRowDelCompletedField -= value; }
         }
 
         /// <remarks/>
         public event CorpBranchStoreGetRobjCompletedEventHandler CorpBranchStoreGetRobjCompleted
         {
-            add { bx += value; }
-            remove { bx -= value; }
+            add { corpBranchStoreGetRobjCompletedField += value; }
+            remove { corpBranchStoreGetRobjCompletedField -= value; }
         }
 
         /// <remarks/>
         public event CorpBranchStoreRowTaxisCompletedEventHandler CorpBranchStoreRowTaxisCompleted
         {
-            add { bz += value; }
-            remove { bz -= value; }
+            add { corpBranchStoreRowTaxisCompletedField += value; }
+            remove { corpBranchStoreRowTaxisCompletedField -= value; }
         }
         
         /// <remarks/>
         public event AppdbMirroredClearCompletedEventHandler AppdbMirroredClearCompleted
         {
-            add { ca += value; }
-            remove { ca -= value; }
+            add { appdbMirroredClearCompletedField += value; }
+            remove { appdbMirroredClearCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileMD5CompletedEventHandler ServerAndClientHdioFileMD5Completed
         {
-            add { cb += value; }
-            remove { cb -= value; }
+            add { serverAndClientHdioFileMD5CompletedField += value; }
+            remove { serverAndClientHdioFileMD5CompletedField -= value; }
         }
         
         /// <remarks/>
@@ -97,78 +97,78 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin
         {
             // The file read and write events are separate per operation, so a caller waiting on
             // both a block read and a block write must subscribe to each.
-            add { cc += value; }
-            remove { cc -= value; }
+            add { serverAndClientHdioFileReadBytesCompletedField += value; }
+            remove { serverAndClientHdioFileReadBytesCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileReadLengthCompletedEventHandler ServerAndClientHdioFileReadLengthCompleted
         {
-            add { cd += value; }
-            remove { cd -= value; }
+            add { serverAndClientHdioFileReadLengthCompletedField += value; }
+            remove { serverAndClientHdioFileReadLengthCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileReadBlockCompletedEventHandler ServerAndClientHdioFileReadBlockCompleted
         {
-            add { ce += value; }
-            remove { ce -= value; }
+            add { serverAndClientHdioFileReadBlockCompletedField += value; }
+            remove { serverAndClientHdioFileReadBlockCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileWriteBytesCompletedEventHandler ServerAndClientHdioFileWriteBytesCompleted
         {
-            add { cf += value; }
-            remove { cf -= value; }
+            add { serverAndClientHdioFileWriteBytesCompletedField += value; }
+            remove { serverAndClientHdioFileWriteBytesCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileWriteBlankCompletedEventHandler ServerAndClientHdioFileWriteBlankCompleted
         {
-            add { cg += value; }
-            remove { cg -= value; }
+            add { serverAndClientHdioFileWriteBlankCompletedField += value; }
+            remove { serverAndClientHdioFileWriteBlankCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileWriteBlockCompletedEventHandler ServerAndClientHdioFileWriteBlockCompleted
         {
-            add { ch += value; }
-            remove { ch -= value; }
+            add { serverAndClientHdioFileWriteBlockCompletedField += value; }
+            remove { serverAndClientHdioFileWriteBlockCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileCopyCompletedEventHandler ServerAndClientHdioFileCopyCompleted
         {
-            add { ci += value; }
-            remove { ci -= value; }
+            add { serverAndClientHdioFileCopyCompletedField += value; }
+            remove { serverAndClientHdioFileCopyCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileMoveCompletedEventHandler ServerAndClientHdioFileMoveCompleted
         {
-            add { cj += value; }
-            remove { cj -= value; }
+            add { serverAndClientHdioFileMoveCompletedField += value; }
+            remove { serverAndClientHdioFileMoveCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileExistsCompletedEventHandler ServerAndClientHdioFileExistsCompleted
         {
-            add { ck += value; }
-            remove { ck -= value; }
+            add { serverAndClientHdioFileExistsCompletedField += value; }
+            remove { serverAndClientHdioFileExistsCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioFileDeleteCompletedEventHandler ServerAndClientHdioFileDeleteCompleted
         {
-            add { cl += value; }
-            remove { cl -= value; }
+            add { serverAndClientHdioFileDeleteCompletedField += value; }
+            remove { serverAndClientHdioFileDeleteCompletedField -= value; }
         }
         
         /// <remarks/>
         public event ServerAndClientHdioDirectoryExistsCompletedEventHandler ServerAndClientHdioDirectoryExistsCompleted
         {
-            add { cm += value; }
-            remove { cm -= value; }
+            add { serverAndClientHdioDirectoryExistsCompletedField += value; }
+            remove { serverAndClientHdioDirectoryExistsCompletedField -= value; }
         }
     }
 }

@@ -8,29 +8,29 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin {
 
     /// <remarks/>
     public partial class AppUserAndAdmin : System.Web.Services.Protocols.SoapHttpClientProtocol {
-        private CorpStaffManageRowTaxisCompletedEventHandler bp;
-        private CorpStaffSettingDataGetDataCompletedEventHandler bq;
-        private CorpStaffSettingDataSetDataCompletedEventHandler br;
-        private CorpStaffSettingDataGetListCopyCompletedEventHandler bs;
-        private CorpBranchStoreGetListCopyCompletedEventHandler bt;
-        private CorpBranchStoreRowInsCompletedEventHandler bu;
-        private CorpBranchStoreRowOvrCompletedEventHandler bv;
-        private CorpBranchStoreRowDelCompletedEventHandler bw;
-        private CorpBranchStoreGetRobjCompletedEventHandler bx;
-        private CorpBranchStoreRowTaxisCompletedEventHandler bz;
-        private AppdbMirroredClearCompletedEventHandler ca;
-        private ServerAndClientHdioFileMD5CompletedEventHandler cb;
-        private ServerAndClientHdioFileReadBytesCompletedEventHandler cc;
-        private ServerAndClientHdioFileReadLengthCompletedEventHandler cd;
-        private ServerAndClientHdioFileReadBlockCompletedEventHandler ce;
-        private ServerAndClientHdioFileWriteBytesCompletedEventHandler cf;
-        private ServerAndClientHdioFileWriteBlankCompletedEventHandler cg;
-        private ServerAndClientHdioFileWriteBlockCompletedEventHandler ch;
-        private ServerAndClientHdioFileCopyCompletedEventHandler ci;
-        private ServerAndClientHdioFileMoveCompletedEventHandler cj;
-        private ServerAndClientHdioFileExistsCompletedEventHandler ck;
-        private ServerAndClientHdioFileDeleteCompletedEventHandler cl;
-        private ServerAndClientHdioDirectoryExistsCompletedEventHandler cm;
+        private CorpStaffManageRowTaxisCompletedEventHandler corpStaffManageRowTaxisCompletedField;
+        private CorpStaffSettingDataGetDataCompletedEventHandler corpStaffSettingDataGetDataCompletedField;
+        private CorpStaffSettingDataSetDataCompletedEventHandler corpStaffSettingDataSetDataCompletedField;
+        private CorpStaffSettingDataGetListCopyCompletedEventHandler corpStaffSettingDataGetListCopyCompletedField;
+        private CorpBranchStoreGetListCopyCompletedEventHandler corpBranchStoreGetListCopyCompletedField;
+        private CorpBranchStoreRowInsCompletedEventHandler corpBranchStoreRowInsCompletedField;
+        private CorpBranchStoreRowOvrCompletedEventHandler corpBranchStoreRowOvrCompletedField;
+        private CorpBranchStoreRowDelCompletedEventHandler corpBranchStoreRowDelCompletedField;
+        private CorpBranchStoreGetRobjCompletedEventHandler corpBranchStoreGetRobjCompletedField;
+        private CorpBranchStoreRowTaxisCompletedEventHandler corpBranchStoreRowTaxisCompletedField;
+        private AppdbMirroredClearCompletedEventHandler appdbMirroredClearCompletedField;
+        private ServerAndClientHdioFileMD5CompletedEventHandler serverAndClientHdioFileMD5CompletedField;
+        private ServerAndClientHdioFileReadBytesCompletedEventHandler serverAndClientHdioFileReadBytesCompletedField;
+        private ServerAndClientHdioFileReadLengthCompletedEventHandler serverAndClientHdioFileReadLengthCompletedField;
+        private ServerAndClientHdioFileReadBlockCompletedEventHandler serverAndClientHdioFileReadBlockCompletedField;
+        private ServerAndClientHdioFileWriteBytesCompletedEventHandler serverAndClientHdioFileWriteBytesCompletedField;
+        private ServerAndClientHdioFileWriteBlankCompletedEventHandler serverAndClientHdioFileWriteBlankCompletedField;
+        private ServerAndClientHdioFileWriteBlockCompletedEventHandler serverAndClientHdioFileWriteBlockCompletedField;
+        private ServerAndClientHdioFileCopyCompletedEventHandler serverAndClientHdioFileCopyCompletedField;
+        private ServerAndClientHdioFileMoveCompletedEventHandler serverAndClientHdioFileMoveCompletedField;
+        private ServerAndClientHdioFileExistsCompletedEventHandler serverAndClientHdioFileExistsCompletedField;
+        private ServerAndClientHdioFileDeleteCompletedEventHandler serverAndClientHdioFileDeleteCompletedField;
+        private ServerAndClientHdioDirectoryExistsCompletedEventHandler serverAndClientHdioDirectoryExistsCompletedField;
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapHeaderAttribute("UserCredentialsValue")]
@@ -483,9 +483,9 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.WebAppUserAndAdmin {
         }
 
         private void OnCorpStaffSettingDataSetDataOperationCompleted(object arg) {
-            if ((this.br != null)) {
+            if ((this.corpStaffSettingDataSetDataCompletedField != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.br(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.corpStaffSettingDataSetDataCompletedField(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

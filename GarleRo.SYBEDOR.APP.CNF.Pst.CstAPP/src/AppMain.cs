@@ -384,11 +384,11 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
             ContextMenuStrip childMenuStrip = new ContextMenuStrip();
             {
                 ToolStripMenuItem item;
-                foreach (KeyValuePair<Form, Button> item2 in _MdiClientFormButton)
+                foreach (KeyValuePair<Form, Button> pair in _MdiClientFormButton)
                 {
-                    item = new ToolStripMenuItem(item2.Value.Text);
-                    item.Tag = item2.Key;
-                    if (this.ActiveMdiChild == item2.Key)
+                    item = new ToolStripMenuItem(pair.Value.Text);
+                    item.Tag = pair.Key;
+                    if (this.ActiveMdiChild == pair.Key)
                     {
                         item.Checked = true;
                     }

@@ -639,8 +639,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 // The ZGuid is assigned before the dialog opens so the new branch can be located
                 // and selected after the list reloads.
                 robj.ZGuid = ZGuidManage.GetNewZGuid();
-                AdminBranchStore.AppCorpBranchStoreOp form1216 = new AdminBranchStore.AppCorpBranchStoreOp(ModuleLaunch, ExecuteType.Insert, robj);
-                if (form1216.ShowDialog(this) == DialogResult.OK)
+                AdminBranchStore.AppCorpBranchStoreOp branchStoreOp = new AdminBranchStore.AppCorpBranchStoreOp(ModuleLaunch, ExecuteType.Insert, robj);
+                if (branchStoreOp.ShowDialog(this) == DialogResult.OK)
                 {
                     myRenewalDataForCorpBranchList();
 
@@ -666,8 +666,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 }
 
                 AppCorpBranchStoreRobj robj = (AppCorpBranchStoreRobj)this.zmLinkCorpBranchList.SelectedItem;
-                AdminBranchStore.AppCorpBranchStoreOp form1216 = new AdminBranchStore.AppCorpBranchStoreOp(ModuleLaunch, ExecuteType.Update, robj);
-                if (form1216.ShowDialog(this) == DialogResult.OK)
+                AdminBranchStore.AppCorpBranchStoreOp branchStoreOp = new AdminBranchStore.AppCorpBranchStoreOp(ModuleLaunch, ExecuteType.Update, robj);
+                if (branchStoreOp.ShowDialog(this) == DialogResult.OK)
                 {
                     myRenewalDataForCorpBranchList();
 
