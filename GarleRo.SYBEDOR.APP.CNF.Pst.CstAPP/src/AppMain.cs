@@ -839,7 +839,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
                             navigateInfo.ShowText = item.SelectSingleNode("ShowText/text()").Value;
                             itemButton = null;
 
-                            if (IsHasPopedom(navigateInfo.ZGuid) || (navigateInfo.ZGuid == "256B235C475BF5A830EC3619C7B3834D" && this.UserCredentials.RecClass == 110202001))
+                            if (IsHasPopedom(navigateInfo.ZGuid) || (navigateInfo.ZGuid == GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleLaunchAPP.AdminNavigateZGuid && this.UserCredentials.RecClass == GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.ModuleLaunchAPP.AdministratorRecClass))
                             {
                                 itemButton = new Picbutton();
                                 zmMainTopPanel.Controls.Add(itemButton);

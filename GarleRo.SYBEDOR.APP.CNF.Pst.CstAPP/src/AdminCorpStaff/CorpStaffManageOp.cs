@@ -364,7 +364,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
 
             //权限界面是否可用
             bool popedomEnabled = false;
-            if ((_ExecuteType == ExecuteType.New) && (ModuleLaunch.AppMain.UserCredentials.RecClass == 110202001))
+            if ((_ExecuteType == ExecuteType.New) && (ModuleLaunch.AppMain.UserCredentials.RecClass == ModuleLaunchAPP.AdministratorRecClass))
             {
                 this.Text = "职员信息及权限 - 新建";
 
@@ -380,7 +380,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
 
                 zmIsOvrUPassword_CheckedChanged(zmIsOvrUPassword, EventArgs.Empty);//界面UI处理
             }
-            else if ((_ExecuteType == ExecuteType.Modify) && (ModuleLaunch.AppMain.UserCredentials.RecClass == 110202001))
+            else if ((_ExecuteType == ExecuteType.Modify) && (ModuleLaunch.AppMain.UserCredentials.RecClass == ModuleLaunchAPP.AdministratorRecClass))
             {
                 this.Text = "职员信息及权限 - 修改 [" + _FormRobj.UserName + "]";
 
@@ -396,7 +396,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
                 zmBranchStoreList.Enabled = true;
                 zmUserState.Enabled = true;
                 popedomEnabled = true;
-                if (_FormRobj.RecClass == 110202001)
+                if (_FormRobj.RecClass == ModuleLaunchAPP.AdministratorRecClass)
                 {
                     zmUserName.Enabled = false;
                     zmUserState.Enabled = false;
@@ -506,7 +506,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
             if (r.Message == "")
             {
                 EncryptDecrypt e = new EncryptDecrypt();
-                if (ModuleLaunch.AppMain.UserCredentials.RecClass == 110202001)
+                if (ModuleLaunch.AppMain.UserCredentials.RecClass == ModuleLaunchAPP.AdministratorRecClass)
                 {
                     robj.UserName = zmUserName.Text;
                     string p1 = e.MD5ComputeHash("GarleRo.SYBEDOR.CorpStaff" + robj.UserName.ToLower() + zmPassword1.Text).ToUpper();
@@ -544,7 +544,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminCorpStaff
         Retinfo myFromSave()
         {
             Retinfo r = new Retinfo();
-            if ((_ExecuteType == ExecuteType.New) && (ModuleLaunch.AppMain.UserCredentials.RecClass == 110202001))
+            if ((_ExecuteType == ExecuteType.New) && (ModuleLaunch.AppMain.UserCredentials.RecClass == ModuleLaunchAPP.AdministratorRecClass))
             {
                 AppCorpStaffManageRobj otobj = new AppCorpStaffManageRobj();
                 otobj.ConvertFormDict(_FormRobj.ConvertToDict());

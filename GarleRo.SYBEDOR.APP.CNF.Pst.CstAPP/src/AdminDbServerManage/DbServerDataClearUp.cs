@@ -103,24 +103,24 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             this.zmDbServerModeText.Text = sysAppGEKVOp.GetShowText((int)this.ModuleLaunch.AppMain.DbServerMode);
             this.zmDbServerClassText.Text = sysAppGEKVOp.GetShowText((int)this.ModuleLaunch.AppMain.DbServerClass);
             this.zmDbServerSettingSign.Text = appDbServerHostSettingSign;
-            // Modes 118101001 and 118101002 never need cleanup. Modes 118101021 and 118101031
-            // allow it only when the class is 118102001. Any other mode is refused. The same codes
-            // are passed to GetShowText so the message names them.
-            if ((int)this.ModuleLaunch.AppMain.DbServerMode == 118101001 || (int)this.ModuleLaunch.AppMain.DbServerMode == 118101002)
+            // The two SQLite modes never need cleanup. SQL Server and the remote service allow it
+            // only when the class is WareHouse. Any other mode is refused. The same values are
+            // passed to GetShowText so the message names them.
+            if ((int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.LocalhostSQLite || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLite)
             {
-                this.zmMsg.Text = "服务器构架模式为：" + System.Environment.NewLine + System.Environment.NewLine + "“" + sysAppGEKVOp.GetShowText(118101001) + "”或“" + sysAppGEKVOp.GetShowText(118101002) + "”" + System.Environment.NewLine + System.Environment.NewLine + "不需要“服务器数据整理！”";
+                this.zmMsg.Text = "服务器构架模式为：" + System.Environment.NewLine + System.Environment.NewLine + "“" + sysAppGEKVOp.GetShowText((int)DbServerMode.LocalhostSQLite) + "”或“" + sysAppGEKVOp.GetShowText((int)DbServerMode.RemoteSQLite) + "”" + System.Environment.NewLine + System.Environment.NewLine + "不需要“服务器数据整理！”";
                 this.zmClearUpData.Enabled = false;
             }
-            else if ((int)this.ModuleLaunch.AppMain.DbServerMode == 118101021 || (int)this.ModuleLaunch.AppMain.DbServerMode == 118101031)
+            else if ((int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteSQLServer || (int)this.ModuleLaunch.AppMain.DbServerMode == (int)DbServerMode.RemoteService)
             {
-                if ((int)this.ModuleLaunch.AppMain.DbServerClass == 118102001)
+                if ((int)this.ModuleLaunch.AppMain.DbServerClass == (int)DbServerClass.WareHouse)
                 {
                     this.zmMsg.Text = "服务器数据的新建标记、修改标记、删除日志等是为了导入导出服务！" + System.Environment.NewLine + System.Environment.NewLine + "请在确认已经正确执行一轮的导入导出后，点击按钮开始整理。";
                     this.zmClearUpData.Enabled = true;
                 }
                 else
                 {
-                    this.zmMsg.Text = "服务器级别 不是“" + sysAppGEKVOp.GetShowText(118102001) + "”" + System.Environment.NewLine + System.Environment.NewLine + "不可以进行“服务器数据整理！”";
+                    this.zmMsg.Text = "服务器级别 不是“" + sysAppGEKVOp.GetShowText((int)DbServerClass.WareHouse) + "”" + System.Environment.NewLine + System.Environment.NewLine + "不可以进行“服务器数据整理！”";
                     this.zmClearUpData.Enabled = false;
                 }
             }

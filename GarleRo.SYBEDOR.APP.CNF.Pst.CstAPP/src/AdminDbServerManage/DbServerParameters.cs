@@ -432,12 +432,12 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
             {
                 case DbServerMode.LocalhostSQLite:
                 case DbServerMode.RemoteSQLite:
-                    kvs = new List<AllGlbEnumKeyValueRobj>() { ModuleLaunch.AppMain.AppServiceModule.AppGlbEnumGetRobj(118102001) };
+                    kvs = new List<AllGlbEnumKeyValueRobj>() { ModuleLaunch.AppMain.AppServiceModule.AppGlbEnumGetRobj((int)DbServerClass.WareHouse) };
                     break;
                 case DbServerMode.RemoteSQLServer:
                     kvs = new List<AllGlbEnumKeyValueRobj>() { 
-                        ModuleLaunch.AppMain.AppServiceModule.AppGlbEnumGetRobj(118102001),
-                        ModuleLaunch.AppMain.AppServiceModule.AppGlbEnumGetRobj(118102003) 
+                        ModuleLaunch.AppMain.AppServiceModule.AppGlbEnumGetRobj((int)DbServerClass.WareHouse),
+                        ModuleLaunch.AppMain.AppServiceModule.AppGlbEnumGetRobj((int)DbServerClass.BranchStore) 
                     };
                     break;
                 case DbServerMode.RemoteService:

@@ -108,7 +108,7 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP.AdminDbServerManage
                 )
             {
                 zmMsg.Text = "服务器构架模式为：" + Environment.NewLine + Environment.NewLine
-                    + "“" + appGlbEnumKeyValueOp.GetShowText(118101001) + "”或“" + appGlbEnumKeyValueOp.GetShowText(118101002)
+                    + "“" + appGlbEnumKeyValueOp.GetShowText((int)DbServerMode.LocalhostSQLite) + "”或“" + appGlbEnumKeyValueOp.GetShowText((int)DbServerMode.RemoteSQLite)
                     + "”" + Environment.NewLine + Environment.NewLine + "不需要“服务器设置状态！”";
                 zmCreateSettingSign.Enabled = false;
             }
