@@ -16,7 +16,8 @@ namespace GarleRo.SYBEDOR.APP.CNF.Pst.CstAPP
             Application.SetCompatibleTextRenderingDefault(false);
             try
             {
-                Application.Run(new AppMain());
+                AppMain appMain = new AppMain();                //登录未成功时，窗体已关闭
+                if (!appMain.IsDisposed) Application.Run(appMain);
             }
             catch (Exception exception)
             {

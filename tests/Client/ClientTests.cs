@@ -52,6 +52,20 @@ namespace GarleRo.Tests.Client
                 }
             });
         }
+
+        [Fact]
+        public void LeavingAtTheLoginEndsTheProgramWithNoMessage()
+        {
+            UiDriver.Run(() =>
+            {
+                using (UiDriver ui = new UiDriver(form => { if (form is AppLogin) Client.Click(UiDriver.Field<Picbutton>(form, "zmButClose")); }))
+                {
+                    typeof(AppMain).Assembly.EntryPoint.Invoke(null, null);
+                    Assert.Empty(ui.Messages);
+                    Assert.DoesNotContain(UiDriver.EachOpenForm(), form => form is AppMain);
+                }
+            });
+        }
     }
 }
 
